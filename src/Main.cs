@@ -15,7 +15,43 @@ namespace SydaLia
 			Bu_ReadFullMenuHeader,
 			Bu_ProgSNID_type,
 			Bu_ProgCurrentDefaultZero,
-			Bu_VaildSdk_type
+			Bu_VaildSdk_type,
+			Bu_ProgramCurrent_type,
+			Bu_AutoCurrent_type,
+			Bu_ProgramVoltage_type,
+			Bu_AutoVoltage_type,
+			Bu_AutoFull_type,
+			Bu_ReadOnly_Ad_type,
+			Bu_ReadTempRunTime_type,
+			Bu_ReadCurrent_type,
+			Bu_ReadVoltage_type,
+			Bu_ProgCurveData_type,
+			Bu_ReadEEPROM64B_type,
+			Bu_ReadWatchReg_type,
+			Bu_ReadEEPROM_EM4B_type,
+			Bu_ReadSNID_type,
+			Bu_ReadCustomCurve_type,
+			Bu_ReadDUTTypeName,
+			Bu_ProgFullParameters,
+			Item_ReadCurrent_Type,
+			Item_ReadVoltage_Type,
+			Item_ReadMinDim_Type,
+			Item_ReadDimCurve_Type,
+			Item_ReadDALIAddress_Type,
+			Item_ReadDMXAddress_Type,
+			Item_ReadDMXTermRes_Type,
+			Item_ReadDimToOff,
+			Item_ReadMaxPower,
+			Item_ReadAUXVoltage,
+			Bu_ReadOTPData,
+			Bu_ProgOTPData,
+			Bu_ReadNTCData,
+			Bu_ProgNTCData,
+			Bu_Read_EM_Data,
+			Bu_Prog_EM_Data,
+			Bu_Prog_EEP_Probe,
+			Bu_ReadUVprar,
+			Bu_ProgUVprar
 		};
 		enum error
 		{
@@ -25,6 +61,208 @@ namespace SydaLia
 			E_ComAddErr=21,
 			E_ComDataErr=22
 		};
+
+		// serial link state: comok < 100 connecting, 100 idle, > 100 a command sequence is running
+		private int comok = 0;
+		private int comptr = 0;
+		private int comtotal = 0;
+		private string[] comname = new string[0];
+		private string myport = "";
+		private int mode = 0;
+		private int lastmode = 0;
+		private int count = 0;
+		private int ErrorCount = 0;
+		private int step = 0;
+		private int function = 0;
+		private int connect = 0;
+		private int lastconnect = 0;
+		private ButType buttype = ButType.Bu_no_type;
+		private error errmassage;
+
+		// command sequence: entry n sends cmd[n] to addr[n] (with write[n]); read[n] is what the reply must hold
+		private byte[] cmd = new byte[128];
+		private int[] addr = new int[128];
+		private int[] write = new int[128];
+		private int[] read = new int[128];
+		private int cmdptr = 0;
+		private int cmdtotal = 0;
+		private int lastcmdtotal = 0;
+
+		// frames: send 8 bytes, receive 16 (controller echo + DUT reply)
+		private byte[] send = new byte[8];
+		private byte[] rev = new byte[16];
+		private byte[] trev = new byte[6];
+		private byte[] dbs = new byte[4096];
+		private int revptr = 0;
+
+		// auto programming and printing
+		private int AutoCount = 0;
+		private int FailCount = 0;
+		private bool Auto_Full_Prog_Flag = false;
+		private bool Full_Program_Flag = false;
+		private bool Print_Button_Flag = false;
+		private bool Print_Enable = false;
+		private bool Print_Test_Flag = false;
+		private StringReader lineReader;
+		private bool Super_User = false;
+
+		// full menu read: parameter table and the limits it gives
+		private int MenuDataTotal = 0;
+		private int ModelParaCount = 0;
+		private int CurrentParaIndex = 0;
+		private int TMLength = 0;
+		private int DeltaLength = 0;
+		private int ExtraCmd = 0;
+		private bool ParaCreated_Flag = false;
+		private bool Flag_FullMenu_Read_CustomCurve = false;
+		private byte[] ParaRelativeAddr;
+		private byte[] ParaSectionLength;
+		private int[] ParaMinValue;
+		private int[] ParaMaxValue;
+		private int R_Iset_Min, R_Iset_Max;
+		private int R_Vset_Min, R_Vset_Max;
+		private int R_MinDim_Min, R_MinDim_Max;
+		private int R_DMXaddress_Min, R_DMXaddress_Max;
+
+		// runtime and temperature record
+		private int WorkTime, OutputTime, CurrentTemp;
+		private int TempZoneTotal = 0;
+		private ushort TempDataReg, TempDataUnit, TempDataPtr, TempDataTotal;
+		private ushort[] TempData = new ushort[256];
+		private int[] TempZone = new int[64];
+		private int TempDataOk = 0;
+		private int yunit = 1;
+		private int ydiv = 60;
+		private string u = "minutes";
+		private System.Drawing.Rectangle cR;
+
+		private string DUTName = "";
+		private string EEPROM_Probe_Str = ":";
+		private int EM_Time = 0;
+		private int EM_Cycle = 0;
+
+		private Form2 f2 = new Form2();
+		private Form4 f4 = new Form4();
+		private Form5 f5 = new Form5();
+		private fabout fabout = new fabout();
+		private FORM_RTINFO FORM_RTINFO = new FORM_RTINFO();
+		private FORM_SUPERUPASS FORM_SUPERUPASS = new FORM_SUPERUPASS();
+		private FORM_UPDATE FORM_UPDATE = new FORM_UPDATE();
+
+		public Main()
+		{
+			InitializeComponent();
+			foreach (Form f in new Form[] { f2, f4, f5, fabout, FORM_RTINFO })
+				f.FormClosing += HideOnClose;
+		}
+
+		// The windows shown with Show() are kept: closing one only hides it, so the next Show() works.
+		private void HideOnClose(object sender, FormClosingEventArgs e)
+		{
+			Form f = (Form)sender;
+			if (!f.Modal && e.CloseReason == CloseReason.UserClosing)
+			{
+				e.Cancel = true;
+				f.Hide();
+			}
+		}
+
+		private void form2show()
+		{
+			if (!f2.Visible) f2.Show();
+		}
+
+		/// <summary>
+		/// CRC-16/MODBUS: start 0xFFFF, reflected polynomial 0xA001; sent low byte first.
+		/// </summary>
+		private ushort GetCrc16(byte[] data, int len)
+		{
+			ushort crc = 0xFFFF;
+			for (int i = 0; i < len; i++)
+			{
+				crc ^= data[i];
+				for (int j = 0; j < 8; j++)
+				{
+					if ((crc & 1) != 0) crc = (ushort)((crc >> 1) ^ 0xA001);
+					else crc = (ushort)(crc >> 1);
+				}
+			}
+			return crc;
+		}
+
+		private void Getcomname()
+		{
+			comname = System.IO.Ports.SerialPort.GetPortNames();
+			comtotal = comname.Length;
+		}
+
+		/// <summary>
+		/// Port scan: comok 0 opens the next port and sends the link check (35H); comok 2 waits for
+		/// the setting controller's answer, and with none moves on to the next port.
+		/// </summary>
+		private void ConnectHandle()
+		{
+			if (comok == 0)
+			{
+				Getcomname();
+				if (comtotal == 0) return;
+				if (comptr >= comtotal) comptr = 0;
+				serialPort1.PortName = comname[comptr];
+				try
+				{
+					serialPort1.Open();
+				}
+				catch
+				{
+					comptr++;
+					return;
+				}
+				send[0] = 0x7e; send[1] = 0x35; send[2] = 0; send[3] = 0; send[4] = 0; send[5] = 0;
+				ushort crc16 = GetCrc16(send, 6);
+				send[6] = (byte)(crc16);
+				send[7] = (byte)(crc16 >> 8);
+				serialPort1.DiscardInBuffer();
+				serialPort1.Write(send, 0, 8);
+				revptr = 0;
+				count = 0;
+				comok = 2;
+				Com1_Status.Text = "Connecting " + comname[comptr];
+			}
+			else if (comok == 2 && serialPort1.IsOpen)
+			{
+				int bytebuffer = serialPort1.BytesToRead;
+				if (bytebuffer > 0)
+				{
+					int bufferlength = serialPort1.Read(dbs, 0, Math.Min(bytebuffer, dbs.Length));
+					for (int i = 0; i < bufferlength; i++)
+					{
+						if (revptr == 0 && dbs[i] != 0x7e) continue;
+						if (revptr < rev.Length) rev[revptr++] = dbs[i];
+					}
+				}
+				if (revptr >= 2 && rev[1] == 0x35)
+				{
+					myport = serialPort1.PortName;
+					revptr = 0;
+					mode = 0;
+					cmdptr = 0;
+					cmdtotal = 0;
+					comok = 100;
+					Com1_Status.Text = "Connected: " + myport;
+					Com1_Status.Image = Properties.Resources.connect_lightning16;
+					buttonMRD.Enabled = true;
+					Bu_Program_Ad.Enabled = true;
+					buttonAutoProg.Enabled = true;
+				}
+				else if (count < 15) count++;
+				else
+				{
+					serialPort1.Close();
+					comptr++;
+					comok = 0;
+				}
+			}
+		}
 
 		private void Prog_EEP_ProbeHandle()
 		{
@@ -447,6 +685,31 @@ namespace SydaLia
 			}
 		}
 		
+		private void ProgramCurrentError()
+		{
+			if (cmdptr == 0) 
+			{
+				Program1_Status.Text = "Program Current failed: connect error!";
+				f2.settext("Program data error!");
+				f2.OkErr("Fail");
+				form2show();
+			} 
+			else if(cmdptr == 1) 
+			{
+				Program1_Status.Text = "Verify Current failed: connect error!";
+				f2.settext("Verify data error!");
+				f2.OkErr("Fail");
+				form2show();
+			}
+			else
+			{
+				Program1_Status.Text = "Program Current failed: unknown error!";
+				f2.settext("Unknown error!");
+				f2.OkErr("Fail");
+				form2show();
+			}
+		}
+
 		private void ProgramVoltageError()
 		{
 			if (cmdptr == 0) 

@@ -1,0 +1,162 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace SydaLia.Tests
+{
+    /// <summary>
+    /// Runs the stand-in setting controller (stubs/setting_controller.py) on a pseudo-terminal.
+    /// </summary>
+    public sealed class StandIn : IDisposable
+    {
+        public const string Link = "/dev/ttyUSB9";
+        public static readonly string Stubs = FindStubs();
+        readonly Process process;
+
+        public StandIn(string options = "")
+        {
+            process = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(Stubs, "setting_controller.py") + "\" --link " + Link + " " + options)
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            });
+            process.OutputDataReceived += (s, e) => { if (e.Data != null) lock (Frames) Frames.Add(e.Data); };
+            process.BeginOutputReadLine();
+            App.WaitFor(() => Lines.Any(l => l.StartsWith("setting controller on")), "the stand-in to start", 5000);
+        }
+
+        public string[] Lines { get { lock (Frames) return Frames.ToArray(); } }
+
+        public readonly System.Collections.Generic.List<string> Frames = new System.Collections.Generic.List<string>();
+
+        /// <summary>Attaches or detaches the DUT.</summary>
+        public void ToggleDut()
+        {
+            Process.Start("kill", "-USR1 " + process.Id).WaitForExit();
+        }
+
+        public void Dispose()
+        {
+            if (!process.HasExited)
+            {
+                Process.Start("kill", "-TERM " + process.Id).WaitForExit();
+                process.WaitForExit(5000);
+            }
+        }
+
+        static string FindStubs()
+        {
+            for (string dir = AppDomain.CurrentDomain.BaseDirectory; dir != null; dir = Path.GetDirectoryName(dir))
+                if (File.Exists(Path.Combine(dir, "stubs", "setting_controller.py"))) return Path.Combine(dir, "stubs");
+            throw new InvalidOperationException("stubs/ not found");
+        }
+    }
+
+    /// <summary>
+    /// The real main window, run on its own UI thread with its files in a fresh folder.
+    /// </summary>
+    public sealed class App : IDisposable
+    {
+        public Main Form;
+        public readonly string Folder = Path.Combine(Path.GetTempPath(), "sydalia-" + Guid.NewGuid().ToString("N"));
+        readonly Thread thread;
+
+        public App()
+        {
+            Directory.CreateDirectory(Folder);
+            GlobalVar.AppLocalPath = Folder;
+            var ready = new ManualResetEvent(false);
+            thread = new Thread(() =>
+            {
+                Form = new Main();
+                Form.Shown += (s, e) => ready.Set();
+                Application.Run(Form);
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            Assert.True(ready.WaitOne(30000), "main window did not open");
+        }
+
+        public T Get<T>(string field) => (T)Field(typeof(Main), field).GetValue(Form);
+
+        public T Get<T>(object owner, string field) => (T)Field(owner.GetType(), field).GetValue(owner);
+
+        static FieldInfo Field(Type t, string name)
+        {
+            for (; t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return f;
+            }
+            throw new MissingFieldException(name);
+        }
+
+        public T Ui<T>(Func<T> f) => (T)Form.Invoke(f);
+
+        public void Ui(Action a) => Form.Invoke(a);
+
+        /// <summary>Raises the control's Click as a mouse click on it would; returns at once.</summary>
+        public void Click(string control)
+        {
+            object c = Get<object>(control);
+            Form.BeginInvoke((Action)(() =>
+            {
+                if (c is ToolStripItem item) item.PerformClick();
+                else typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+            }));
+        }
+
+        public string Text(string control) => Ui(() => Get<Control>(control).Text);
+
+        public static void WaitFor(Func<bool> condition, string what, int ms = 15000)
+        {
+            var sw = Stopwatch.StartNew();
+            while (!condition())
+            {
+                if (sw.ElapsedMilliseconds > ms) throw new TimeoutException("waited for " + what);
+                Thread.Sleep(50);
+            }
+        }
+
+        public void WaitText(string control, string text, int ms = 15000) =>
+            WaitFor(() => Text(control) == text, control + " = \"" + text + "\" (is \"" + Text(control) + "\")", ms);
+
+        public string Status => Ui(() => Get<ToolStripStatusLabel>("Program1_Status").Text);
+
+        public string ComStatus => Ui(() => Get<ToolStripStatusLabel>("Com1_Status").Text);
+
+        public void WaitConnected() => WaitFor(() => ComStatus == "Connected: " + StandIn.Link, "connection", 20000);
+
+        /// <summary>Waits for a message box, answers it and returns its text.</summary>
+        public string AnswerBox(DialogResult answer = DialogResult.OK, int ms = 15000)
+        {
+            Form box = null;
+            WaitFor(() => (box = Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible))) != null, "a message box", ms);
+            string text = Ui(() => Get<string>(box, "msgbox_text"));
+            Ui(() => box.DialogResult = answer);
+            WaitFor(() => !Ui(() => box.Visible), "the message box to close");
+            return text;
+        }
+
+        public void Dispose()
+        {
+            try
+            {
+                Form.BeginInvoke((Action)(() => Form.Close()));
+                thread.Join(10000);
+            }
+            finally
+            {
+                Directory.Delete(Folder, true);
+            }
+        }
+    }
+}
