@@ -10,6 +10,9 @@ namespace SydaLia
         public Form2()
         {
             InitializeComponent();
+            // in the screen's lower right corner, clear of the main window's pages
+            System.Drawing.Rectangle area = Screen.PrimaryScreen.WorkingArea;
+            this.Location = new System.Drawing.Point(area.Right - this.Width, area.Bottom - this.Height);
         }
 
         public void settext(string s)
@@ -62,7 +65,7 @@ namespace SydaLia
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.Name = "Form2";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Status";
             this.TopMost = true;
             this.ResumeLayout(false);

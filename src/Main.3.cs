@@ -714,11 +714,9 @@ namespace SydaLia
                         this.FORM_RTINFO.chartRT.Series["Series1"].Points.DataBindXY(ls, chartxd);
 
                         float dd = 0.0f;
-                        // Both operands are integers, so the result is truncated before the
-                        // conversion to float and the ".f1" always shows .0.
-                        dd = (WorkTime * yunit) / ydiv;
+                        dd = (WorkTime * yunit) / (float)ydiv;
                         Runtime_Rt.Text = dd.ToString("f1");
-                        dd = (OutputTime * yunit) / ydiv;
+                        dd = (OutputTime * yunit) / (float)ydiv;
                         Runtime_Ot.Text = dd.ToString("f1");
                         Time_Unit.Text = u;
                         Time_Unit2.Text = u;

@@ -444,6 +444,102 @@ namespace SydaLia
             }
         }
 
+		/// <summary>
+		/// Writes the typed current to register 7 (0x06), then reads it back (0x03) to verify it.
+		/// </summary>
+		private void Bu_Program_Cu_Click(object sender, EventArgs e)
+		{
+			int value;
+			if (serialPort1.IsOpen && comok > 99)
+			{
+				if (int.TryParse(Input_Current_Cu.Text, out value))
+				{
+					comok = 101;
+					write[0] = value;
+					read[1] = write[0];
+					cmd[0] = 0x06; cmd[1] = 0x03;
+					addr[0] = 7; addr[1] = 7;
+					cmdtotal = 2;
+					cmdptr = 0;
+					count = 0;
+					ErrorCount = 0;
+					mode = 0;
+					buttype = ButType.Bu_ProgramCurrent_type;
+					Print_Button_Flag = true;
+				}
+				else
+				{
+					MessageBox.Show("Input data error, please input correct current!", "Input Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				}
+			}
+			else
+			{
+				MessageBox.Show("Please connect the setting controller first!", "Communication Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
+		}
+
+		/// <summary>
+		/// Writes the typed voltage to register 16 (0x06), then reads it back (0x03) to verify it.
+		/// </summary>
+		private void Bu_Program_Vo_Click(object sender, EventArgs e)
+		{
+			int value;
+			if (serialPort1.IsOpen && comok > 99)
+			{
+				if (int.TryParse(Input_Voltage_Vo.Text, out value))
+				{
+					comok = 101;
+					write[0] = value;
+					read[1] = write[0];
+					cmd[0] = 0x06; cmd[1] = 0x03;
+					addr[0] = 16; addr[1] = 16;
+					cmdtotal = 2;
+					cmdptr = 0;
+					count = 0;
+					ErrorCount = 0;
+					mode = 0;
+					buttype = ButType.Bu_ProgramVoltage_type;
+				}
+				else
+				{
+					MessageBox.Show("Input data error, please input correct voltage!", "Input Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				}
+			}
+			else
+			{
+				MessageBox.Show("Please connect the setting controller first!", "Communication Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
+		}
+
+		/// <summary>
+		/// A single read of register 7 into Current_Ad.
+		/// </summary>
+		private void Bu_Read_Ad_Click(object sender, EventArgs e)
+		{
+			if (serialPort1.IsOpen && comok > 99)
+			{
+				comok = 101;
+				if (Current_Ad.Text != "") Current_Ad.Text = "";
+				cmd[0] = 0x03;
+				addr[0] = 7;
+				cmdtotal = 1;
+				cmdptr = 0;
+				buttype = ButType.Bu_ReadOnly_Ad_type;
+				count = 0;
+				ErrorCount = 0;
+				mode = 0;
+			}
+			else
+			{
+				MessageBox.Show("Please connect the setting controller first!", "Communication Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
+		}
+
+		private void Runtime_Total_Paint(object sender, PaintEventArgs e)
+		{
+			ShowZhiFang();
+		}
+
         private void ProgramCurrentHandle()
 		{
 			// Current replies must also have rev[10] == 0, so only addresses 0 to 255 can match.
