@@ -71,6 +71,7 @@ namespace SydaLia.Tests
         public App()
         {
             Directory.CreateDirectory(Folder);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CurveData.ini"), Path.Combine(Folder, "CurveData.ini"));
             GlobalVar.AppLocalPath = Folder;
             var ready = new ManualResetEvent(false);
             thread = new Thread(() =>
@@ -104,9 +105,21 @@ namespace SydaLia.Tests
         public void Ui(Action a) => Form.Invoke(a);
 
         /// <summary>Raises the control's Click as a mouse click on it would; returns at once.</summary>
-        public void Click(string control)
+        public void Click(string control) => Click(Get<object>(control));
+
+        /// <summary>Clicks a control of a dialog.</summary>
+        public void Click(Form dialog, string control) => Click(Get<object>(dialog, control));
+
+        /// <summary>Waits for a visible window of type T.</summary>
+        public T WaitForm<T>() where T : Form
         {
-            object c = Get<object>(control);
+            T form = null;
+            WaitFor(() => (form = Ui(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible))) != null, typeof(T).Name);
+            return form;
+        }
+
+        void Click(object c)
+        {
             Form.BeginInvoke((Action)(() =>
             {
                 if (c is ToolStripItem item) item.PerformClick();
