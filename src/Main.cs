@@ -1244,8 +1244,6 @@ namespace SydaLia
 					// selection and shows UNKNOWN.
 					if (test_value < 6)
 					{
-						Dimming_Curve_Ad.SelectedIndex = test_value;	// (0- Linear; 1- exponential; 2- Custom; 3- Extent exponential)
-
 						// Index 2 is the custom curve; the flag makes the full-menu read also
 						// fetch the curve data.
 						if (test_value == 2)			// if Custom
@@ -1255,6 +1253,7 @@ namespace SydaLia
 						}
 						else
 							Program1_Status.Text = "Read Dimming Curve Type OK.";
+						Dimming_Curve_Ad.SelectedIndex = test_value;	// (0- Linear; 1- exponential; 2- Custom; 3- Extent exponential)
 					}
 					else
 					{

@@ -11,7 +11,7 @@ namespace SydaLia.Tests
             {
                 using (new StandIn())
                     app.WaitConnected();
-                App.WaitFor(() => app.ComStatus == "Disconnected.", "Disconnected.");
+                app.WaitDisconnected();
                 Assert.False(app.Ui(() => app.Get<System.Windows.Forms.Button>("buttonMRD").Enabled));
                 using (new StandIn())
                     app.WaitConnected();

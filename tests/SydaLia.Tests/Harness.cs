@@ -77,6 +77,8 @@ namespace SydaLia.Tests
             thread = new Thread(() =>
             {
                 Form = new Main();
+                var com = (ToolStripStatusLabel)Field(typeof(Main), "Com1_Status").GetValue(Form);
+                com.TextChanged += (s, e) => { lock (ComStatuses) ComStatuses.Add(com.Text); };
                 Form.Shown += (s, e) => ready.Set();
                 Application.Run(Form);
             });
@@ -146,7 +148,16 @@ namespace SydaLia.Tests
 
         public string ComStatus => Ui(() => Get<ToolStripStatusLabel>("Com1_Status").Text);
 
-        public void WaitConnected() => WaitFor(() => ComStatus == "Connected: " + StandIn.Link, "connection", 20000);
+        /// <summary>Every text that Com1_Status has shown.</summary>
+        public readonly System.Collections.Generic.List<string> ComStatuses = new System.Collections.Generic.List<string>();
+
+        /// <summary>Waits until the status strip has said "Disconnected." since the last connection.</summary>
+        public void WaitDisconnected() => WaitFor(() =>
+        {
+            lock (ComStatuses) return ComStatuses.LastIndexOf("Disconnected.") > ComStatuses.FindLastIndex(t => t.StartsWith("Connected: "));
+        }, "Disconnected.");
+
+        public void WaitConnected() => WaitFor(() => ComStatus == "Connected: " + StandIn.Link, "connection " + string.Join("|", ComStatuses.Skip(ComStatuses.Count - 6)), 20000);
 
         /// <summary>Waits for a message box, answers it and returns its text.</summary>
         public string AnswerBox(DialogResult answer = DialogResult.OK, int ms = 15000)
