@@ -825,9 +825,9 @@ namespace SydaLia
                 addr[0] = 0x0006;
                 addr[1] = 0x0008;
 
-                // The type register 0x1A is written only when comboBoxType is enabled, giving 3
+                // The type register 0x1A is written only when comboBoxType is shown, giving 3
                 // commands instead of 2.
-                if (comboBoxType.Enabled)
+                if (comboBoxType.Visible)
                 {
                     cmd[2] = 0x06;
                     addr[2] = 0x1A;

@@ -170,6 +170,23 @@ namespace SydaLia.Tests
             return text;
         }
 
+        /// <summary>Opens super-user mode with a stored password, as a user does.</summary>
+        public void EnterSuperUser()
+        {
+            File.WriteAllText(Path.Combine(Folder, "SuperUser.ini"), "[SuperUser]\nPassword=factory\n");
+            Click("thermalToolStripMenuItem");
+            var pass = WaitForm<FORM_SUPERUPASS>();
+            Ui(() => Get<TextBox>(pass, "textBoxPassword").Text = "factory");
+            Click(pass, "buttonOK");
+            WaitFor(() => Ui(() => Get<TabControl>("tabControlMain").TabCount) == 7, "super-user mode");
+        }
+
+        /// <summary>Sets the text of the named text boxes, in order.</summary>
+        public void Type(params string[] boxesAndTexts)
+        {
+            Ui(() => { for (int i = 0; i < boxesAndTexts.Length; i += 2) Get<Control>(boxesAndTexts[i]).Text = boxesAndTexts[i + 1]; });
+        }
+
         public void Dispose()
         {
             try
