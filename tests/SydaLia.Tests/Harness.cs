@@ -107,10 +107,10 @@ namespace SydaLia.Tests
         public void Ui(Action a) => Form.Invoke(a);
 
         /// <summary>Raises the control's Click as a mouse click on it would; returns at once.</summary>
-        public void Click(string control) => Click(Get<object>(control));
+        public void Click(string control) => Raise(Get<object>(control));
 
         /// <summary>Clicks a control of a dialog.</summary>
-        public void Click(Form dialog, string control) => Click(Get<object>(dialog, control));
+        public void Click(object dialog, string control) => Raise(Get<object>(dialog, control));
 
         /// <summary>Waits for a visible window of type T.</summary>
         public T WaitForm<T>() where T : Form
@@ -120,7 +120,7 @@ namespace SydaLia.Tests
             return form;
         }
 
-        void Click(object c)
+        void Raise(object c)
         {
             Form.BeginInvoke((Action)(() =>
             {
@@ -187,11 +187,14 @@ namespace SydaLia.Tests
             Ui(() => { for (int i = 0; i < boxesAndTexts.Length; i += 2) Get<Control>(boxesAndTexts[i]).Text = boxesAndTexts[i + 1]; });
         }
 
+        /// <summary>Waits until the main window has closed and its message loop ended.</summary>
+        public void WaitClosed() => WaitFor(() => !thread.IsAlive, "the program to end");
+
         public void Dispose()
         {
             try
             {
-                Form.BeginInvoke((Action)(() => Form.Close()));
+                if (thread.IsAlive) Form.BeginInvoke((Action)(() => Form.Close()));
                 thread.Join(10000);
             }
             finally

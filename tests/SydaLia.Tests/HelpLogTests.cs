@@ -1,0 +1,118 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SydaLia.Tests
+{
+    public class HelpLogTests
+    {
+        [Fact]
+        public void FirmwareUpdateJumpsToBootReleasesThePortAndCloses()
+        {
+            using (var standIn = new StandIn())
+            using (var app = new App())
+            {
+                app.WaitConnected();
+                app.EnterSuperUser();
+                app.Click("linkToolStripMenuItem");
+                Assert.StartsWith("Do you want to UPDATE your", app.AnswerBox(DialogResult.Yes));
+                var update = app.WaitForm<FORM_UPDATE>();
+                Assert.Contains("jump to boot loader: boot mode", standIn.Lines);
+                Assert.False(app.Ui(() => app.Get<System.IO.Ports.SerialPort>("serialPort1").IsOpen));
+                app.Click(update, "buttonOK");
+                Assert.StartsWith("The Program will be automatically closed after entering upgrading mode!", app.AnswerBox());
+                app.WaitClosed();
+            }
+        }
+
+        [Fact]
+        public void LogRecordsWhileOnAndExportsToCsv()
+        {
+            using (new StandIn())
+            using (var app = new App())
+            {
+                string log = Path.Combine(app.Folder, "Action_Record.log");
+                app.WaitConnected();
+                app.Click("buttonMRD");
+                App.WaitFor(() => app.Status.StartsWith("Read menu"), "Read DUT", 30000);
+                Assert.Matches(new Regex(@"^\d{4}-\d\d-\d\d \d\d:\d\d:\d\d,Read,THCC-100W-1050MA,"), File.ReadAllLines(log).Single());
+
+                app.Click("toolStripMenuItem3");
+                App.WaitFor(() => app.Ui(() => app.Get<ToolStripDropDownButton>("Log_DropDownButton").Text) == "Log File Disabled", "log off");
+                Assert.False(app.Ui(() => app.Get<ToolStripMenuItem>("enableLocalLogToolStripMenuItem").Checked));
+                app.Click("buttonMRD");
+                App.WaitFor(() => app.Get<int>("comok") == 101, "Read DUT to start");
+                App.WaitFor(() => app.Status.StartsWith("Read menu"), "Read DUT", 30000);
+                Assert.Single(File.ReadAllLines(log));
+                app.Click("enableLocalLogToolStripMenuItem");
+                App.WaitFor(() => app.Ui(() => app.Get<ToolStripDropDownButton>("Log_DropDownButton").Text) == "Log File Recording", "log on");
+
+                string csv = Path.Combine(app.Folder, "export.csv");
+                app.Click("exportLogFileToCsvToolStripMenuItem");
+                Form dialog = null;
+                App.WaitFor(() => (dialog = app.Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm"))) != null, "the save dialog");
+                var save = app.Get<SaveFileDialog>(dialog, "owner");
+                app.Ui(() => app.Get<ComboBox>(save, "fileNameComboBox").Text = csv);
+                app.Click(save, "openSaveButton");
+                Assert.Equal("Export log file to " + csv + " success!", app.AnswerBox());
+                string[] lines = File.ReadAllLines(csv);
+                Assert.Equal("Date & Time, Operation, DUT Type, DUT SNID, Current, Voltage, MinDim, Dim. Curve Index, DALI Add, DMX Address, Cust. Dim. Curve Name, Cust. Dim. Curve Data", lines[0]);
+                Assert.Equal(File.ReadAllLines(log), lines.Skip(1));
+            }
+        }
+
+        [Fact]
+        public void AboutFromMenuAndStatusLabelAndTheManualWithNoViewer()
+        {
+            using (var app = new App())
+            {
+                Form about = app.Get<Form>("fabout");
+                foreach (string item in new[] { "aboutToolStripMenuItem1", "toolStripStatusLabel3" })
+                {
+                    app.Click(item);
+                    App.WaitFor(() => app.Ui(() => about.Visible), item);
+                    Assert.StartsWith("Version ", app.Ui(() => app.Get<Label>(about, "labelVersion").Text));
+                    app.Ui(() => about.Close());
+                    App.WaitFor(() => !app.Ui(() => about.Visible), "About to close");
+                }
+                Assert.True(File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Valnera Setting Controller User Manual.pdf")));
+                app.Click("userManualToolStripMenuItem");
+                Assert.StartsWith("Cannot find dedicated executable !", app.AnswerBox());
+            }
+        }
+
+        [Fact]
+        public void OperationTimeoutRestoresTheButtons()
+        {
+            using (new StandIn("--no-dut"))
+            using (var app = new App())
+            {
+                app.WaitConnected();
+                app.Ui(() => app.Get<Timer>("timerOT").Interval = 1000);
+                app.Click("Bu_ReadTime_Rt");
+                App.WaitFor(() => !app.Ui(() => app.Get<Button>("Bu_ReadTime_Rt").Enabled), "the read to start");
+                Assert.Equal("ERROR: Oops! it seems the operation feedback has timed out! :(", app.AnswerBox());
+                Assert.True(app.Ui(() => app.Get<Button>("Bu_ReadTime_Rt").Enabled && app.Get<Button>("buttonMRD").Enabled));
+                Assert.Equal("ERROR: Operation over time ERROR!", app.Status);
+                Assert.Equal(100, app.Get<int>("comok"));
+            }
+        }
+
+        [Fact]
+        public void ExitClosesTheWindowAndThePort()
+        {
+            using (new StandIn())
+            using (var app = new App())
+            {
+                app.WaitConnected();
+                var port = app.Get<System.IO.Ports.SerialPort>("serialPort1");
+                app.Click("exitToolStripMenuItem");
+                app.WaitClosed();
+                Assert.False(port.IsOpen);
+            }
+        }
+    }
+}
