@@ -366,6 +366,8 @@ namespace SydaLia
              {
                  System.Windows.Forms.MessageBox.Show(ex.Message, "打印出错", MessageBoxButtons.OK, MessageBoxIcon.Error);
              }
+             // Mono's preview leaves its own print controller on the document; later prints go to the printer again.
+             printDocument.PrintController = new StandardPrintController();
          }
 
          private void button1PrtParaLabel_Click(object sender, EventArgs e)

@@ -58,6 +58,8 @@ namespace SydaLia.Tests
 
                 app.Click("buttonS3");
                 var preview = app.WaitForm<PrintPreviewDialog>();
+                // once drawn, the preview has printed the label into its own print controller
+                App.WaitFor(() => app.Ui(() => app.Get<System.Drawing.Printing.PrintDocument>("printDocument").PrintController is PrintControllerWithStatusDialog), "the preview");
                 app.Ui(() => preview.Close());
 
                 string[] before = Printed();
