@@ -47,6 +47,13 @@ namespace SydaLia
             }
             GlobalVar.CustomDimCurveName = comboBoxCurveLists.SelectedItem.ToString();
             this.DialogResult = DialogResult.OK;
+            this.Close();
+        }
+
+        // Shown with Show() as the curve browser, a DialogResult alone would not close the window.
+        private void buttonCancel_Click(object sender, EventArgs e)
+        {
+            this.Close();
         }
 
         private void InitializeComponent()
@@ -115,6 +122,7 @@ namespace SydaLia
             this.buttonCancel.TabIndex = 4;
             this.buttonCancel.Text = "Cancel";
             this.buttonCancel.UseVisualStyleBackColor = true;
+            this.buttonCancel.Click += new System.EventHandler(this.buttonCancel_Click);
             // 
             // Form4
             // 

@@ -10,7 +10,12 @@ namespace SydaLia
         public fabout()
         {
             InitializeComponent();
-            labelVersion.Text = "Version " + Application.ProductVersion;
+            labelVersion.Text = "Version " + typeof(fabout).Assembly.GetName().Version.ToString(3);
+        }
+
+        private void buttonOK_Click(object sender, System.EventArgs e)
+        {
+            this.Close();
         }
 
         private void InitializeComponent()
@@ -40,13 +45,13 @@ namespace SydaLia
             // 
             // buttonOK
             // 
-            this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.buttonOK.Location = new System.Drawing.Point(120, 75);
             this.buttonOK.Name = "buttonOK";
             this.buttonOK.Size = new System.Drawing.Size(75, 25);
             this.buttonOK.TabIndex = 2;
             this.buttonOK.Text = "OK";
             this.buttonOK.UseVisualStyleBackColor = true;
+            this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
             // 
             // fabout
             // 

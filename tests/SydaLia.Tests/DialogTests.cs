@@ -118,7 +118,8 @@ namespace SydaLia.Tests
                     {
                         app.Click(button);
                         App.WaitFor(() => app.Ui(() => browser.Visible), button + " window");
-                        app.Ui(() => browser.Close());
+                        if (browser is Form4) app.Click(browser, "buttonCancel");
+                        else app.Ui(() => browser.Close());
                         App.WaitFor(() => !app.Ui(() => browser.Visible), button + " window to close");
                         Assert.False(app.Ui(() => browser.IsDisposed));
                     }

@@ -74,8 +74,8 @@ namespace SydaLia.Tests
                 {
                     app.Click(item);
                     App.WaitFor(() => app.Ui(() => about.Visible), item);
-                    Assert.StartsWith("Version ", app.Ui(() => app.Get<Label>(about, "labelVersion").Text));
-                    app.Ui(() => about.Close());
+                    Assert.Equal("Version 1.0.0", app.Ui(() => app.Get<Label>(about, "labelVersion").Text));
+                    app.Click(about, "buttonOK");
                     App.WaitFor(() => !app.Ui(() => about.Visible), "About to close");
                 }
                 Assert.True(File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Valnera Setting Controller User Manual.pdf")));
