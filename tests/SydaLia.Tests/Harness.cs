@@ -27,14 +27,15 @@ namespace SydaLia.Tests
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
             });
-            process.OutputDataReceived += (s, e) => { if (e.Data != null) lock (Frames) Frames.Add(e.Data); };
+            process.OutputDataReceived += (s, e) => { if (e.Data != null) lock (output) output.Add(e.Data); };
             process.BeginOutputReadLine();
             App.WaitFor(() => Lines.Any(l => l.StartsWith("setting controller on")), "the stand-in to start", 5000);
         }
 
-        public string[] Lines { get { lock (Frames) return Frames.ToArray(); } }
+        readonly System.Collections.Generic.List<string> output = new System.Collections.Generic.List<string>();
 
-        public readonly System.Collections.Generic.List<string> Frames = new System.Collections.Generic.List<string>();
+        /// <summary>What the stand-in has printed: the frames received (rx) and sent (tx).</summary>
+        public string[] Lines { get { lock (output) return output.ToArray(); } }
 
         /// <summary>Attaches or detaches the DUT.</summary>
         public void ToggleDut()
