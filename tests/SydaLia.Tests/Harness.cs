@@ -160,14 +160,22 @@ namespace SydaLia.Tests
 
         public void WaitConnected() => WaitFor(() => ComStatus == "Connected: " + StandIn.Link, "connection " + string.Join("|", ComStatuses.Skip(ComStatuses.Count - 6)), 20000);
 
-        /// <summary>Waits for a message box, answers it and returns its text.</summary>
+        /// <summary>
+        /// Waits for a message box, answers it and returns its text. The box counts as closed once
+        /// it is hidden or the program has ended (the answer may close the main window too).
+        /// </summary>
         public string AnswerBox(DialogResult answer = DialogResult.OK, int ms = 15000)
         {
             Form box = null;
             WaitFor(() => (box = Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible))) != null, "a message box", ms);
             string text = Ui(() => Get<string>(box, "msgbox_text"));
-            Ui(() => box.DialogResult = answer);
-            WaitFor(() => !Ui(() => box.Visible), "the message box to close");
+            var closed = new ManualResetEvent(false);
+            Ui(() =>
+            {
+                box.VisibleChanged += (s, e) => { if (!box.Visible) closed.Set(); };
+                box.DialogResult = answer;
+            });
+            WaitFor(() => closed.WaitOne(0) || !thread.IsAlive, "the message box to close");
             return text;
         }
 
