@@ -85,6 +85,29 @@ namespace SydaLia.Tests
         }
 
         [Fact]
+        public void WebSiteStartsExplorerFromPathWithTheVendorsAddress()
+        {
+            string path = Environment.GetEnvironmentVariable("PATH");
+            using (var app = new App())
+            {
+                string record = Path.Combine(app.Folder, "explorer.txt");
+                File.WriteAllText(Path.Combine(app.Folder, "explorer.exe"), "#!/bin/sh\necho \"$@\" > \"" + record + "\"\n");
+                System.Diagnostics.Process.Start("chmod", "+x \"" + Path.Combine(app.Folder, "explorer.exe") + "\"").WaitForExit();
+                try
+                {
+                    Environment.SetEnvironmentVariable("PATH", app.Folder + ":" + path);
+                    app.Click("webToolStripMenuItem");
+                    App.WaitFor(() => File.Exists(record) && File.ReadAllText(record).EndsWith("\n"), "explorer.exe to start");
+                    Assert.Equal("http://www.vendor.example/\n", File.ReadAllText(record));
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("PATH", path);
+                }
+            }
+        }
+
+        [Fact]
         public void OperationTimeoutRestoresTheButtons()
         {
             using (new StandIn("--no-dut"))
