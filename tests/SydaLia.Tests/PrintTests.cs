@@ -27,7 +27,7 @@ namespace SydaLia.Tests
         static string NextLabel(string[] before)
         {
             string pdf = null;
-            App.WaitFor(() => (pdf = Directory.GetFiles(PdfFolder, "*.pdf").Except(before).FirstOrDefault()) != null, "the printed PDF", 30000);
+            App.WaitFor(() => (pdf = Printed().Except(before).FirstOrDefault()) != null, "the printed PDF", 30000);
             System.Threading.Thread.Sleep(500);
             var p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
             string text = p.StandardOutput.ReadToEnd();
