@@ -61,6 +61,8 @@ namespace SydaLia.Tests
                 // once drawn, the preview has printed the label into its own print controller
                 App.WaitFor(() => app.Ui(() => app.Get<System.Drawing.Printing.PrintDocument>("printDocument").PrintController is PrintControllerWithStatusDialog), "the preview");
                 app.Ui(() => preview.Close());
+                // as for a user, the main window takes clicks again only once the modal preview has returned
+                App.WaitFor(() => app.Ui(() => app.Get<System.Drawing.Printing.PrintDocument>("printDocument").PrintController is System.Drawing.Printing.StandardPrintController), "the preview to return");
 
                 string[] before = Printed();
                 app.Click("button1PrtParaLabel");
