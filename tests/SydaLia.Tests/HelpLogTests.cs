@@ -65,8 +65,11 @@ namespace SydaLia.Tests
         }
 
         [Fact]
-        public void AboutFromMenuAndStatusLabelAndTheManualWithNoViewer()
+        public void AboutFromMenuAndStatusLabelAndTheManualOpensInTheProgramsFolder()
         {
+            const string manual = "Valnera Setting Controller User Manual.pdf";
+            string path = Environment.GetEnvironmentVariable("PATH");
+            string current = Environment.CurrentDirectory;
             using (var app = new App())
             {
                 Form about = app.Get<Form>("fabout");
@@ -78,9 +81,29 @@ namespace SydaLia.Tests
                     app.Click(about, "buttonOK");
                     App.WaitFor(() => !app.Ui(() => about.Visible), "About to close");
                 }
-                Assert.True(File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Valnera Setting Controller User Manual.pdf")));
-                app.Click("userManualToolStripMenuItem");
-                Assert.StartsWith("Cannot find dedicated executable !", app.AnswerBox());
+                Assert.True(File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, manual)));
+
+                // A recorder of the manual's name on PATH stands where Mono looks for a viewer.
+                string viewer = Path.Combine(app.Folder, "viewer");
+                string record = Path.Combine(app.Folder, "manual.txt");
+                Directory.CreateDirectory(viewer);
+                File.WriteAllText(Path.Combine(viewer, manual), "#!/bin/sh\npwd > \"" + record + "\"\n");
+                System.Diagnostics.Process.Start("chmod", "+x \"" + Path.Combine(viewer, manual) + "\"").WaitForExit();
+                try
+                {
+                    Environment.SetEnvironmentVariable("PATH", viewer + ":" + path);
+                    // Mono stops at a PDF in the current folder, so click from elsewhere, as the start command does.
+                    if (File.Exists(Path.Combine(current, manual))) Environment.CurrentDirectory = Path.GetTempPath();
+                    app.Click("userManualToolStripMenuItem");
+                    App.WaitFor(() => File.Exists(record) && File.ReadAllText(record).EndsWith("\n"), "the manual to open");
+                    Assert.Equal(GlobalVar.AppLocalPath + "\n", File.ReadAllText(record));
+                    Assert.False(app.Ui(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm" && f.Visible)));
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("PATH", path);
+                    Environment.CurrentDirectory = current;
+                }
             }
         }
 
