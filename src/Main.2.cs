@@ -770,9 +770,8 @@ namespace SydaLia
                         for (int j = 0; j < sectionNames.Length; j++)
                         {
                             flag2 = true;
-                            // The comparison starts at point 1, so curves that differ only in
-                            // point 0 count as the same. The first matching section wins.
-                            for (int k = 1; k < 0x20; k++)
+                            // All 32 points are compared. The first matching section wins.
+                            for (int k = 0; k < 0x20; k++)
                             {
                                 if (GlobalVar.ypos[k] != iniFile.IniReadValue(sectionNames[j], "data" + k.ToString()))
                                 {
@@ -968,12 +967,13 @@ namespace SydaLia
             }
             else
             {
-                // Unlike the other error branches, this one does not call stop_busy_status or
-                // re-enable buttonOTPRead.
+                // The OTP read does not set the busy status, so only buttonOTPRead is re-enabled,
+                // as on success.
                 this.cmdptr = 0;
                 this.mode = 4;
                 this.comok = 100;
                 this.buttype = Main.ButType.Bu_no_type;
+                this.buttonOTPRead.Enabled = true;
                 MessageBox.Show("ERROR: communication data verify error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }

@@ -175,6 +175,7 @@ namespace SydaLia
                             f2.settext("Received EM data error!");
                             f2.OkErr("ERROR");
                             form2show();
+                            return;
                         }
                     }
                     else if (addr[cmdptr] == 8)
@@ -209,6 +210,7 @@ namespace SydaLia
                             f2.settext("Received EM data error!");
                             f2.OkErr("ERROR");
                             form2show();
+                            return;
                         }
                     }
 
@@ -588,7 +590,11 @@ namespace SydaLia
             // The empty frame is always drawn; bars are drawn only once runtime data has been
             // read.
             if (TempDataOk == 0)
+            {
+                p.Dispose();
+                g.Dispose();
                 return;
+            }
             y =cR.Height/10;
             xunit = y;
             yline = cR.Bottom;
@@ -610,14 +616,15 @@ namespace SydaLia
             for (i = 0; i < TempZoneTotal; i++)
             {
                 // The bar height scales runtime so that 10*ydiv fills the frame; the
-                // multiplication happens before the division, which keeps precision but needs
-                // TempZone*Height to fit in an int.
-                t = TempZone[i] * cR.Height/this.ydiv/10;
+                // multiplication happens before the division, which keeps precision, in 64 bits
+                // so that long runtimes do not overflow.
+                t = (int)((long)TempZone[i] * cR.Height/this.ydiv/10);
                 // The colour blends from green for the first zone to red for the last zone.
                 Color c = Color.FromArgb((i * 255/TempZoneTotal), ((TempZoneTotal - i) * 255 /TempZoneTotal), 0);
                 SolidBrush sbb = new SolidBrush(c);
                 Rectangle rb = new Rectangle(x, cR.Bottom-t, y, t);
                 g.FillRectangle(sbb, rb);
+                sbb.Dispose();
                 g.DrawRectangle(p, rb);
                 if (i != 0)
                 {
@@ -630,6 +637,9 @@ namespace SydaLia
                 x += y;
 
             }
+            sb.Dispose();
+            p.Dispose();
+            g.Dispose();
         }
 
         private void ReadTimeCtrl()
@@ -714,9 +724,9 @@ namespace SydaLia
                         this.FORM_RTINFO.chartRT.Series["Series1"].Points.DataBindXY(ls, chartxd);
 
                         float dd = 0.0f;
-                        dd = (WorkTime * yunit) / (float)ydiv;
+                        dd = (WorkTime * (float)yunit) / ydiv;
                         Runtime_Rt.Text = dd.ToString("f1");
-                        dd = (OutputTime * yunit) / (float)ydiv;
+                        dd = (OutputTime * (float)yunit) / ydiv;
                         Runtime_Ot.Text = dd.ToString("f1");
                         Time_Unit.Text = u;
                         Time_Unit2.Text = u;

@@ -986,7 +986,7 @@ namespace SydaLia
 
         private void updateFirmwareToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            f4.ShowDialog();
+            if (f4.Visible == false) f4.ShowDialog();
         }
 
         /// <summary>

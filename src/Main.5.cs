@@ -103,9 +103,9 @@ namespace SydaLia
         private void ReadDUTType_Start()
         {
             this.textBoxLbDUTTYPE.Text = "";
-            // The read button is re-enabled here because the caller disabled it through
+            // The busy status is released here because the caller set it through
             // start_busy_status.
-            if (serialPort1.IsOpen == false) { MessageBox.Show("COM port communication failed! Please check the TPSB-100 setting controller connection.", "Communication Error", MessageBoxButtons.OK, MessageBoxIcon.Stop); if (buttonMRD.Enabled == false) buttonMRD.Enabled = true; return; }
+            if (serialPort1.IsOpen == false) { MessageBox.Show("COM port communication failed! Please check the TPSB-100 setting controller connection.", "Communication Error", MessageBoxButtons.OK, MessageBoxIcon.Stop); stop_busy_status(); return; }
             comok = 101;
             buttype = ButType.Bu_ReadDUTTypeName;
             progressBarM.Visible = true; progressBarM.Value = 3;
@@ -731,6 +731,10 @@ namespace SydaLia
             this.button45PD2.Enabled = true;
             this.buttonEMClr.Enabled = true;
             buttonWatch.Enabled = true;
+            buttonUVread.Enabled = true;
+            buttonUVpropara.Enabled = true;
+            textBoxSNwrt.Enabled = true;
+            buttonWriteSNID.Enabled = true;
 
             //============================================
             Full_Program_Flag = false;
@@ -753,6 +757,9 @@ namespace SydaLia
             DmxAddress_Ad.Enabled = true;
             Terminal_Yes.Enabled = true;
             Terminal_No.Enabled = true;
+            groupBoxPower.Enabled = true;
+            groupBoxAUXVoltage.Enabled = true;
+            DimToOff_Check.Enabled = true;
             Program1_Status.Text = "ERROR: Operation over time ERROR!";
             MessageBox.Show("ERROR: Oops! it seems the operation feedback has timed out! :(", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Stop);
          

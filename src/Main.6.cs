@@ -33,10 +33,6 @@ namespace SydaLia
 
                  int j;
 
-                 // comok is raised to 101 before validation, so the port counts as busy even if a
-                 // check below fails. The stop branch and stop_busy_status are what bring the
-                 // state back.
-                 comok = 101;
                  if (buttonAutoProg.Text == "Auto Program")
                  {
 
@@ -142,7 +138,9 @@ namespace SydaLia
                      }
 
                      // From here on Auto Program counts as running. The caption is set first
-                     // because the next click reads it to choose the stop branch.
+                     // because the next click reads it to choose the stop branch. comok is raised
+                     // only now, so a rejected input leaves the link idle and sends nothing.
+                     comok = 101;
                      buttonAutoProg.Text = "Stop Auto Program";
                      start_busy_status();
                      
@@ -288,15 +286,17 @@ namespace SydaLia
                  // The count check comes before ReadLine in the loop condition, so a full page
                  // stops without consuming a line, and that line starts the next page.
                  g.DrawString(line, printFont, myBrush, leftMargin,
-                    yPos, new StringFormat());
+                    yPos);
                  count++;
              }
 
              // If more lines exist, print another page. 
-             if (line != null)
+             if (lineReader.Peek() != -1)
                  e.HasMorePages = true;
              else
                  e.HasMorePages = false;
+             printFont.Dispose();
+             myBrush.Dispose();
 
          }
 
@@ -611,7 +611,14 @@ namespace SydaLia
 
                  // textBoxEEP is parsed as hex with no prefix. The 48 reads step by 2 from that
                  // base. For example, 1000 gives 0x1000 to 0x105E, which is 96 bytes.
-                 k = Int32.Parse(textBoxEEP.Text, System.Globalization.NumberStyles.HexNumber);
+                 if (Int32.TryParse(textBoxEEP.Text, System.Globalization.NumberStyles.HexNumber, null, out k) == false)
+                 {
+                     comok = 100;
+                     buttype = Main.ButType.Bu_no_type;
+                     System.Windows.Forms.MessageBox.Show("Input editbox data invalid, please check the numbers!", "Input Data Check",
+                        MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                     return;
+                 }
                  for (int i = 0; i < 48; i++)
                  {
                      addr[i] = k + (i * 2);

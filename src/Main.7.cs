@@ -54,61 +54,65 @@ namespace SydaLia
                                                             // the first failing field is reported and cleared.
                                                             // Later fields are not checked until that one is
                                                             // corrected.
-                                                            if (int.TryParse(this.textBoxUVPreheatFrequeny.Text, out num) && (num > 200 || num < 70))
+                                                            if (!int.TryParse(this.textBoxUVPreheatFrequeny.Text, out num) || (num > 200 || num < 70))
                                                             {
                                                                 MessageBox.Show("The Preheat Frequency range can not exceed 200K or lower 70K, please check and input again!", "Input Data Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                                                 this.textBoxUVPreheatFrequeny.Text = "";
                                                             }
-                                                            else if (int.TryParse(this.textBoxUVpreheatTime.Text, out num2) && (num2 > 30000 || num2 < 500))
+                                                            else if (!int.TryParse(this.textBoxUVpreheatTime.Text, out num2) || (num2 > 30000 || num2 < 500))
                                                             {
                                                                 MessageBox.Show("The Preheat Time range can not exceed 30000ms or lower 500ms, please check and input again!", "Input Data Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                                                 this.textBoxUVpreheatTime.Text = "";
                                                             }
-                                                            else if (int.TryParse(this.textBoxUVminFrequency.Text, out num3) && (num3 > 60 || num3 < 40))
+                                                            else if (!int.TryParse(this.textBoxUVminFrequency.Text, out num3) || (num3 > 60 || num3 < 40))
                                                             {
                                                                 MessageBox.Show("The Min Frequency range can not exceed 60K or lower 40K, please check and input again!", "Input Data Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                                                 this.textBoxUVminFrequency.Text = "";
                                                             }
-                                                            else if (int.TryParse(this.textBoxUVSweepFreOverTime.Text, out num4) && (num4 > 1000 || num4 < 10))
+                                                            else if (!int.TryParse(this.textBoxUVSweepFreOverTime.Text, out num4) || (num4 > 1000 || num4 < 10))
                                                             {
                                                                 MessageBox.Show("The SweepFrequency time range can not exceed 1000ms or lower 10ms, please check and input again!", "Input Data Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                                                 this.textBoxUVSweepFreOverTime.Text = "";
                                                             }
-                                                            else if (int.TryParse(this.textBoxUVNormal_frequency.Text, out num5) && (num5 > 100 || num5 < 20))
+                                                            else if (!int.TryParse(this.textBoxUVNormal_frequency.Text, out num5) || (num5 > 100 || num5 < 20))
                                                             {
                                                                 MessageBox.Show("The Normal Frequency range can not exceed 100K or lower 20K, please check and input again!", "Input Data Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                                                 this.textBoxUVNormal_frequency.Text = "";
                                                             }
-                                                            else if (int.TryParse(this.textBoxUVNormalcurrent.Text, out num6) && (num6 > 7000 || num6 < 100))
+                                                            else if (!int.TryParse(this.textBoxUVNormalcurrent.Text, out num6) || (num6 > 7000 || num6 < 100))
                                                             {
                                                                 MessageBox.Show("The Normal Current range can not exceed 7000ma or lower 100ma, please check and input again!", "Input Data Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                                                 this.textBoxUVNormalcurrent.Text = "";
                                                             }
-                                                            else if (int.TryParse(this.textBoxUVMinCurrent.Text, out num7) && (num7 > 1023 || num7 < 10))
+                                                            else if (!int.TryParse(this.textBoxUVMinCurrent.Text, out num7) || (num7 > 1023 || num7 < 10))
                                                             {
                                                                 MessageBox.Show("The Mincurrent range can not exceed 1023 or lower 10, please check and input again!", "Input Data Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                                                 this.textBoxUVMinCurrent.Text = "";
                                                             }
-                                                            else if (int.TryParse(this.textBoxUVMaxEol.Text, out num8) && (num8 > 5000 || num8 < 10))
+                                                            else if (!int.TryParse(this.textBoxUVMaxEol.Text, out num8) || (num8 > 5000 || num8 < 10))
                                                             {
                                                                 MessageBox.Show("The MaxEOL range can not exceed 120K or lower 70K, please check and input again!", "Input Data Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                                                 this.textBoxUVMaxEol.Text = "";
                                                             }
-                                                            else if (int.TryParse(this.textBoxUVMinEOL.Text, out num9) && (num9 > 5000 || num9 < 10))
+                                                            else if (!int.TryParse(this.textBoxUVMinEOL.Text, out num9) || (num9 > 5000 || num9 < 10))
                                                             {
                                                                 MessageBox.Show("The MinEOL range can not exceed 120K or lower 70K, please check and input again!", "Input Data Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                                                 this.textBoxUVMinEOL.Text = "";
                                                             }
-                                                            else if (int.TryParse(this.textBoxUVMaxvoltage.Text, out num10) && (num10 > 1023 || num10 < 10))
+                                                            else if (!int.TryParse(this.textBoxUVMaxvoltage.Text, out num10) || (num10 > 1023 || num10 < 10))
                                                             {
                                                                 MessageBox.Show("The max voltage range can not exceed 1023 or lower 10, please check and input again!", "Input Data Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                                                 this.textBoxUVMaxvoltage.Text = "";
+                                                            }
+                                                            else if (!int.TryParse(this.textBoxUVCurrentCoefficient.Text, out num11))
+                                                            {
+                                                                MessageBox.Show("Input UV data invalid, please check the values and input again!", "Input Data Check", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                                                this.textBoxUVCurrentCoefficient.Text = "";
                                                             }
                                                             else
                                                             {
                                                                 // The coefficient has no range check and goes into
                                                                 // write slot 10 as parsed.
-                                                                int.TryParse(this.textBoxUVCurrentCoefficient.Text, out num11);
                                                                 // Nothing is queued unless the port is open and the
                                                                 // link is marked ready. Otherwise only a
                                                                 // communication error is shown.

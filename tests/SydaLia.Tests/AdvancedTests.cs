@@ -32,16 +32,12 @@ namespace SydaLia.Tests
         }
     
         /// <summary>A stand-in whose DUT has the custom curve chosen (register 21 = 2) with the given points.</summary>
-        static StandIn CustomCurveDut(App app, int[] curve)
+        static StandIn CustomCurveDut(App app, int[] curve) => StandIn.WithData(app, data =>
         {
-            string data = File.ReadAllText(Path.Combine(StandIn.Stubs, "dut.json"))
-                .Replace("{\"register\": 21, \"default\": 0", "{\"register\": 21, \"default\": 2");
+            data = data.Replace("{\"register\": 21, \"default\": 0", "{\"register\": 21, \"default\": 2");
             int start = data.IndexOf("\"custom_curve\": [");
-            data = data.Substring(0, start) + "\"custom_curve\": [" + string.Join(", ", curve) + data.Substring(data.IndexOf(']', start));
-            string file = Path.Combine(app.Folder, "dut.json");
-            File.WriteAllText(file, data);
-            return new StandIn("--data \"" + file + "\"");
-        }
+            return data.Substring(0, start) + "\"custom_curve\": [" + string.Join(", ", curve) + data.Substring(data.IndexOf(']', start));
+        });
 
         static readonly int[] DefaultCurve = { 1, 6, 13, 21, 29, 37, 45, 53, 61, 68, 76, 84, 92, 100, 108, 116, 124, 131, 139, 147, 155, 163, 171, 179, 187, 194, 202, 210, 218, 226, 234, 242 };
 

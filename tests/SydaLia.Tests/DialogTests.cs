@@ -124,6 +124,15 @@ namespace SydaLia.Tests
                         Assert.False(app.Ui(() => browser.IsDisposed));
                     }
                 }
+                // Tools > Custom Dimming Curve while the curve browser is open leaves it as it is
+                Form curves = app.Get<Form>("f4");
+                app.Click("Curve_Browser");
+                App.WaitFor(() => app.Ui(() => curves.Visible), "the curve browser");
+                // clicked in the UI call itself, so that an exception of the handler comes out here
+                app.Ui(() => app.Get<ToolStripMenuItem>("updateFirmwareToolStripMenuItem").PerformClick());
+                Assert.True(app.Ui(() => curves.Visible && !curves.Modal));
+                app.Click(curves, "buttonCancel");
+                App.WaitFor(() => !app.Ui(() => curves.Visible), "the curve browser to close");
             }
         }
     }

@@ -41,6 +41,29 @@ namespace SydaLia.Tests
         }
 
         [Fact]
+        public void EmReadStopsAtABadSelfDiagnosisOrTypeValue()
+        {
+            // self-diagnosis 2, then type 2 on the driver type that has the type row
+            foreach (var (register, bad, type) in new[] { ("\"6\": 1", "\"6\": 2", "THCC-100W-1050MA"), ("\"26\": 0", "\"26\": 2", "FHSAC1-UNV-70S") })
+                using (var app = new App())
+                using (var standIn = StandIn.WithData(app, data => data.Replace(register, bad).Replace("THCC-100W-1050MA", type)))
+                {
+                    app.WaitConnected();
+                    app.Click("buttonEMRead");
+                    App.WaitFor(() => app.Ui(() => app.Get<Label>(app.Get<Form2>("f2"), "labelMessage").Text) == "Received EM data error!", "the EM data error");
+                    // the read stops at once: the link idle, the queue back at its start
+                    Assert.Equal((100, 0, 4), app.Ui(() => (app.Get<int>("comok"), app.Get<int>("cmdptr"), app.Get<int>("mode"))));
+                    // and nothing of it is sent again after an input that Auto Program rejects
+                    int sent = standIn.Lines.Count(l => l.StartsWith("rx"));
+                    app.Type("Current_Ad", "5");
+                    app.Click("buttonAutoProg");
+                    Assert.Equal("Your input CURRENT data value exceeds the limits, please check!", app.AnswerBox());
+                    System.Threading.Thread.Sleep(1000);
+                    Assert.Equal(sent, standIn.Lines.Count(l => l.StartsWith("rx")));
+                }
+        }
+
+        [Fact]
         public void EmProgramChecksItsInputAndWritesTheRegisters()
         {
             using (var standIn = new StandIn())

@@ -32,6 +32,14 @@ namespace SydaLia.Tests
             App.WaitFor(() => Lines.Any(l => l.StartsWith("setting controller on")), "the stand-in to start", 5000);
         }
 
+        /// <summary>A stand-in whose DUT data is dut.json as changed by the given function, kept in the app's folder.</summary>
+        public static StandIn WithData(App app, Func<string, string> change)
+        {
+            string file = Path.Combine(app.Folder, "dut.json");
+            File.WriteAllText(file, change(File.ReadAllText(Path.Combine(Stubs, "dut.json"))));
+            return new StandIn("--data \"" + file + "\"");
+        }
+
         readonly System.Collections.Generic.List<string> output = new System.Collections.Generic.List<string>();
 
         /// <summary>What the stand-in has printed: the frames received (rx) and sent (tx).</summary>

@@ -144,6 +144,12 @@ namespace SydaLia.Tests
                 Assert.True(app.Ui(() => app.Get<Button>("Bu_ReadTime_Rt").Enabled && app.Get<Button>("buttonMRD").Enabled));
                 Assert.Equal("ERROR: Operation over time ERROR!", app.Status);
                 Assert.Equal(100, app.Get<int>("comok"));
+
+                app.EnterSuperUser();
+                app.Type("textBoxSNwrt", "SN-NEW-0044");
+                app.Click("buttonWriteSNID");
+                Assert.Equal("ERROR: Oops! it seems the operation feedback has timed out! :(", app.AnswerBox());
+                Assert.True(app.Ui(() => app.Get<TextBox>("textBoxSNwrt").Enabled && app.Get<Button>("buttonWriteSNID").Enabled));
             }
         }
 

@@ -35,6 +35,16 @@ namespace SydaLia.Tests
                 Assert.Equal(new[] { "rx 7E 06 00 13 00 78", "rx 7E 06 00 12 00 5F", "rx 7E 06 00 14 00 28" },
                     standIn.Lines.Where(l => l.StartsWith("rx 7E 06")).Select(l => l.Substring(0, 20)));
             }
+            // a DUT without the OTP low limit answers error 21: the read stops and can be tried again
+            using (var app = new App())
+            using (StandIn.WithData(app, data => data.Replace("\"18\": 90, ", "")))
+            {
+                app.WaitConnected();
+                app.EnterSuperUser();
+                app.Click("buttonOTPRead");
+                Assert.Equal("ERROR: communication data verify error!", app.AnswerBox());
+                Assert.True(app.Ui(() => app.Get<Button>("buttonOTPRead").Enabled));
+            }
         }
 
         [Fact]
@@ -89,7 +99,13 @@ namespace SydaLia.Tests
                 app.Type("textBoxUVpreheatTime", "40000");
                 app.Click("buttonUVpropara");
                 Assert.Equal("The Preheat Time range can not exceed 30000ms or lower 500ms, please check and input again!", app.AnswerBox());
-                app.Type("textBoxUVpreheatTime", "2000", "textBoxUVdrivertype", "UVB");
+                app.Type("textBoxUVpreheatTime", "2s");
+                app.Click("buttonUVpropara");
+                Assert.Equal("The Preheat Time range can not exceed 30000ms or lower 500ms, please check and input again!", app.AnswerBox());
+                app.Type("textBoxUVpreheatTime", "2000", "textBoxUVCurrentCoefficient", "1x");
+                app.Click("buttonUVpropara");
+                Assert.Equal("Input UV data invalid, please check the values and input again!", app.AnswerBox());
+                app.Type("textBoxUVCurrentCoefficient", "100", "textBoxUVdrivertype", "UVB");
                 app.Click("buttonUVpropara");
                 Assert.Equal("The Input SNID data length overceeds or too short!", app.AnswerBox());
 
@@ -110,6 +126,9 @@ namespace SydaLia.Tests
             {
                 app.WaitConnected();
                 app.EnterSuperUser();
+                app.Type("textBoxEEP", "40G0");
+                app.Click("buttonProbeRead");
+                Assert.Equal("Input editbox data invalid, please check the numbers!", app.AnswerBox());
                 app.Type("textBoxEEP", "40D0");
                 app.Click("buttonProbeRead");
                 App.WaitFor(() => app.Status == "Read remote DUT EEPROM data 64 Bytes success! ", "the probe");
