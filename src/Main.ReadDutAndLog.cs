@@ -629,8 +629,8 @@ namespace SydaLia
         //======TPSB-100 Firmware Update Procedure===============
         private void linkToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DialogResult result2 = MessageBox.Show("Do you want to UPDATE your TPSB-100 firware or other LED drivers?\n  ---- Click YES for TPSB-100, NO for other Valnera LED drivers!", "Choose Type", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-            if (result2 == System.Windows.Forms.DialogResult.Yes)  TPSB_Jump_To_Boot();
+            DialogResult result = MessageBox.Show("Do you want to UPDATE your TPSB-100 firware or other LED drivers?\n  ---- Click YES for TPSB-100, NO for other Valnera LED drivers!", "Choose Type", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            if (result == System.Windows.Forms.DialogResult.Yes)  TPSB_Jump_To_Boot();
             // The port is closed whether or not the jump command was sent. The updater dialog runs
             // with the port released, and the form closes afterwards.
             serialPort1.Close();
@@ -682,21 +682,21 @@ namespace SydaLia
                     string RelPath = GlobalVar.AppLocalPath;
                     // FileMode.Open throws if the log does not exist. That FileNotFoundException
                     // is an IOException, so the catch below reports it.
-                    FileStream FileStream1 = new FileStream(RelPath + "\\Action_Record.log", FileMode.Open);
-                    StreamReader StreamReader1 = new StreamReader(FileStream1);
-                    StreamWriter StreamWriter1 = File.CreateText(saveFileDialog1.FileName);
+                    FileStream logStream = new FileStream(RelPath + "\\Action_Record.log", FileMode.Open);
+                    StreamReader logReader = new StreamReader(logStream);
+                    StreamWriter csvWriter = File.CreateText(saveFileDialog1.FileName);
                     // The header row is written first, then the log content is copied unchanged
                     // character by character.
-                    StreamWriter1.WriteLine("Date & Time, Operation, DUT Type, DUT SNID, Current, Voltage, MinDim, Dim. Curve Index, DALI Add, DMX Address, Cust. Dim. Curve Name, Cust. Dim. Curve Data");
-                    int i = StreamReader1.Read();
+                    csvWriter.WriteLine("Date & Time, Operation, DUT Type, DUT SNID, Current, Voltage, MinDim, Dim. Curve Index, DALI Add, DMX Address, Cust. Dim. Curve Name, Cust. Dim. Curve Data");
+                    int i = logReader.Read();
                     while (i != -1)
                     {
-                        StreamWriter1.Write(Convert.ToChar(i));
-                        i = StreamReader1.Read();
+                        csvWriter.Write(Convert.ToChar(i));
+                        i = logReader.Read();
                     }
-                    StreamReader1.Close();
-                    StreamWriter1.Flush();
-                    StreamWriter1.Close();
+                    logReader.Close();
+                    csvWriter.Flush();
+                    csvWriter.Close();
                     string tempstr = String.Copy(saveFileDialog1.FileName);
                     // Shows only the part of the path after the last backslash.
                     string exportfile = tempstr.Substring(tempstr.LastIndexOf("\\") + 1);

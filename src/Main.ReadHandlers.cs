@@ -23,14 +23,14 @@ namespace SydaLia
             {
                 // The payload's low byte carries the two header counts. The step 2 reply gives the
                 // menu length in bytes, and the step 3 reply gives the parameter count.
-                int num = this.rev[13] & 0xff;
+                int headerCount = this.rev[13] & 0xff;
                 if (this.cmdptr == 2)
                 {
-                    this.MenuDataTotal = num;
+                    this.MenuDataTotal = headerCount;
                 }
                 if (this.cmdptr == 3)
                 {
-                    this.ModelParaCount = num;
+                    this.ModelParaCount = headerCount;
                     // The per-parameter tables are sized here from the step 3 count. Later steps
                     // index them by CurrentParaIndex, so a device that describes more parameters
                     // than it counted would run past their end.
@@ -369,73 +369,73 @@ namespace SydaLia
                 // Bytes outside 0x21–0x7A, such as padding and spaces, are skipped.
                 if ((this.cmdptr >= 11) && (this.cmdptr < 15))
                 {
-                    int num = this.rev[12] & 0xff;
-                    int num2 = this.rev[13] & 0xff;
-                    if ((num2 > 0x20) && (num2 < 0x7b))
+                    int low = this.rev[12] & 0xff;
+                    int high = this.rev[13] & 0xff;
+                    if ((high > 0x20) && (high < 0x7b))
                     {
-                        this.textBoxUVdrivertype.Text = this.textBoxUVdrivertype.Text.ToString() + Convert.ToChar(num2).ToString();
+                        this.textBoxUVdrivertype.Text = this.textBoxUVdrivertype.Text.ToString() + Convert.ToChar(high).ToString();
                     }
-                    if ((num > 0x20) && (num < 0x7b))
+                    if ((low > 0x20) && (low < 0x7b))
                     {
-                        this.textBoxUVdrivertype.Text = this.textBoxUVdrivertype.Text.ToString() + Convert.ToChar(num).ToString();
+                        this.textBoxUVdrivertype.Text = this.textBoxUVdrivertype.Text.ToString() + Convert.ToChar(low).ToString();
                     }
                 }
                 else
                 {
                     // Little-endian here: rev[13] is the high byte, so 0x2C and 0x01 in rev[12]
                     // and rev[13] give 300.
-                    int num3 = (this.rev[13] << 8) + (this.rev[12] & 0xff);
+                    int value = (this.rev[13] << 8) + (this.rev[12] & 0xff);
                     switch (this.cmdptr)
                     {
                         case 0:
-                            this.textBoxUVPreheatFrequeny.Text = num3.ToString();
+                            this.textBoxUVPreheatFrequeny.Text = value.ToString();
                             break;
 
                         case 1:
-                            this.textBoxUVpreheatTime.Text = num3.ToString();
+                            this.textBoxUVpreheatTime.Text = value.ToString();
                             break;
 
                         case 2:
-                            this.textBoxUVminFrequency.Text = num3.ToString();
+                            this.textBoxUVminFrequency.Text = value.ToString();
                             break;
 
                         case 3:
-                            this.textBoxUVSweepFreOverTime.Text = num3.ToString();
+                            this.textBoxUVSweepFreOverTime.Text = value.ToString();
                             break;
 
                         case 4:
-                            this.textBoxUVMaxvoltage.Text = num3.ToString();
+                            this.textBoxUVMaxvoltage.Text = value.ToString();
                             break;
 
                         case 5:
-                            this.textBoxUVNormal_frequency.Text = num3.ToString();
+                            this.textBoxUVNormal_frequency.Text = value.ToString();
                             break;
 
                         case 6:
-                            this.textBoxUVNormalcurrent.Text = num3.ToString();
+                            this.textBoxUVNormalcurrent.Text = value.ToString();
                             break;
 
                         case 7:
-                            this.textBoxUVMinCurrent.Text = num3.ToString();
+                            this.textBoxUVMinCurrent.Text = value.ToString();
                             break;
 
                         case 8:
-                            this.textBoxUVMaxEol.Text = num3.ToString();
+                            this.textBoxUVMaxEol.Text = value.ToString();
                             break;
 
                         case 9:
-                            this.textBoxUVMinEOL.Text = num3.ToString();
+                            this.textBoxUVMinEOL.Text = value.ToString();
                             break;
 
                         default:
                             switch (this.cmdptr)
                             {
                                 case 10:
-                                    this.textBoxUVCurrentCoefficient.Text = num3.ToString();
+                                    this.textBoxUVCurrentCoefficient.Text = value.ToString();
                                     break;
 
                                 case 15:
-                                    this.textBoxUVVersion.Text = num3.ToString();
+                                    this.textBoxUVVersion.Text = value.ToString();
                                     break;
                             }
                             break;
@@ -489,15 +489,15 @@ namespace SydaLia
                 // read moves on, unlike the address check above.
                 if (this.rev[9] == (this.cmd[this.cmdptr] | 0x80))
                 {
-                    int num = this.rev[12] & 0xff;
-                    int num2 = this.rev[13] & 0xff;
-                    if (num != 0x23)
+                    int high = this.rev[12] & 0xff;
+                    int low = this.rev[13] & 0xff;
+                    if (high != 0x23)
                     {
-                        this.textBoxLbDUTTYPE.Text = this.textBoxLbDUTTYPE.Text.ToString() + Convert.ToChar(num).ToString();
+                        this.textBoxLbDUTTYPE.Text = this.textBoxLbDUTTYPE.Text.ToString() + Convert.ToChar(high).ToString();
                     }
-                    if (num2 != 0x23)
+                    if (low != 0x23)
                     {
-                        this.textBoxLbDUTTYPE.Text = this.textBoxLbDUTTYPE.Text.ToString() + Convert.ToChar(num2).ToString();
+                        this.textBoxLbDUTTYPE.Text = this.textBoxLbDUTTYPE.Text.ToString() + Convert.ToChar(low).ToString();
                     }
                     this.Program1_Status.Text = "Read DUT Type Name buffer " + this.cmdptr.ToString() + " words.";
                 }
@@ -536,15 +536,15 @@ namespace SydaLia
         {
             if ((this.rev[9] == (this.cmd[this.cmdptr] | 0x80)) && (((this.rev[10] * 0x100) + this.rev[11]) == this.addr[this.cmdptr]))
             {
-                int num = this.rev[12] & 0xff;
-                int num2 = this.rev[13] & 0xff;
-                if ((num > 0x20) && (num < 0x7b))
+                int high = this.rev[12] & 0xff;
+                int low = this.rev[13] & 0xff;
+                if ((high > 0x20) && (high < 0x7b))
                 {
-                    this.textBoxLbSNID.Text = this.textBoxLbSNID.Text.ToString() + Convert.ToChar(num).ToString();
+                    this.textBoxLbSNID.Text = this.textBoxLbSNID.Text.ToString() + Convert.ToChar(high).ToString();
                 }
-                if ((num2 > 0x20) && (num2 < 0x7b))
+                if ((low > 0x20) && (low < 0x7b))
                 {
-                    this.textBoxLbSNID.Text = this.textBoxLbSNID.Text.ToString() + Convert.ToChar(num2).ToString();
+                    this.textBoxLbSNID.Text = this.textBoxLbSNID.Text.ToString() + Convert.ToChar(low).ToString();
                 }
                 this.Program1_Status.Text = "Read remote DUT EEPROM buffer " + this.cmdptr.ToString() + " words.";
                 this.cmdptr++;
@@ -585,11 +585,11 @@ namespace SydaLia
         {
             if ((this.rev[9] == (this.cmd[this.cmdptr] | 0x80)) && (((this.rev[10] * 0x100) + this.rev[11]) == this.addr[this.cmdptr]))
             {
-                int num = this.rev[12] & 0xff;
-                int num2 = this.rev[13] & 0xff;
+                int high = this.rev[12] & 0xff;
+                int low = this.rev[13] & 0xff;
                 // Each word is shown as four hex digits. After every 8 words, which is 16 bytes, a
                 // new line starts with ':'.
-                this.richTextBoxProbe.AppendText(num.ToString("X").PadLeft(2, '0') + num2.ToString("X").PadLeft(2, '0') + "  ");
+                this.richTextBoxProbe.AppendText(high.ToString("X").PadLeft(2, '0') + low.ToString("X").PadLeft(2, '0') + "  ");
                 this.Program1_Status.Text = "Read remote DUT EEPROM buffer " + this.cmdptr.ToString() + " words.";
                 this.cmdptr++;
                 if ((this.cmdptr % 8) == 0)
@@ -628,12 +628,12 @@ namespace SydaLia
         {
             if ((this.rev[9] == (this.cmd[this.cmdptr] | 0x80)) && (((this.rev[10] * 0x100) + this.rev[11]) == this.addr[this.cmdptr]))
             {
-                int num = this.rev[12] & 0xff;
-                int num2 = this.rev[13] & 0xff;
+                int high = this.rev[12] & 0xff;
+                int low = this.rev[13] & 0xff;
                 // The value is shown in hex and as a big-endian decimal. For example, 0x01 and
                 // 0x2C show as 012C and Dec: 300.
-                int num3 = (num * 0x100) + num2;
-                this.richTextBoxWatch.AppendText("@" + this.addr[this.cmdptr].ToString("X").PadLeft(4, '0') + ": " + num.ToString("X").PadLeft(2, '0') + num2.ToString("X").PadLeft(2, '0') + "  Dec: " + num3.ToString() + "  \n");
+                int value = (high * 0x100) + low;
+                this.richTextBoxWatch.AppendText("@" + this.addr[this.cmdptr].ToString("X").PadLeft(4, '0') + ": " + high.ToString("X").PadLeft(2, '0') + low.ToString("X").PadLeft(2, '0') + "  Dec: " + value.ToString() + "  \n");
                 this.Program1_Status.Text = "Read remote DUT EEPROM buffer " + this.cmdptr.ToString() + " words.";
                 this.cmdptr++;
                 this.ErrorCount = 0;
@@ -669,18 +669,18 @@ namespace SydaLia
         {
             if ((this.rev[9] == (this.cmd[this.cmdptr] | 0x80)) && (((this.rev[10] * 0x100) + this.rev[11]) == this.addr[this.cmdptr]))
             {
-                int num = this.rev[12] & 0xff;
-                int num2 = this.rev[13] & 0xff;
+                int high = this.rev[12] & 0xff;
+                int low = this.rev[13] & 0xff;
                 if (this.cmdptr == 0)
                 {
-                    this.EM_Time = (num * 0x100) + num2;
+                    this.EM_Time = (high * 0x100) + low;
                 }
                 else
                 {
                     // This is correct only when cmdtotal is 2. A third word would shift the time
                     // again.
-                    this.EM_Time = (this.EM_Time * 0x100) + num;
-                    this.EM_Cycle = num2;
+                    this.EM_Time = (this.EM_Time * 0x100) + high;
+                    this.EM_Cycle = low;
                 }
                 this.cmdptr++;
                 this.ErrorCount = 0;
@@ -732,14 +732,14 @@ namespace SydaLia
         /// </summary>
         private void ReadCustomDimCurveData()
         {
-            bool flag = true;
-            bool flag2 = false;
+            bool saveCurve = true;
+            bool matched = false;
             if ((this.rev[9] == (this.cmd[this.cmdptr] | 0x80)) && (((this.rev[10] * 0x100) + this.rev[11]) == this.addr[this.cmdptr]))
             {
-                int num = this.rev[12] & 0xff;
-                int num2 = this.rev[13] & 0xff;
-                GlobalVar.ypos[this.cmdptr * 2] = num;
-                GlobalVar.ypos[(this.cmdptr * 2) + 1] = num2;
+                int high = this.rev[12] & 0xff;
+                int low = this.rev[13] & 0xff;
+                GlobalVar.ypos[this.cmdptr * 2] = high;
+                GlobalVar.ypos[(this.cmdptr * 2) + 1] = low;
                 this.Program1_Status.Text = "Read Custom Dimming Curve data " + this.cmdptr.ToString() + " words.";
                 // The bar goes up 6 per word from 2. After 16 words it reaches 98.
                 this.progressBarM.Value += 6;
@@ -769,16 +769,16 @@ namespace SydaLia
                         string[] sectionNames = iniFile.GetSectionNames();
                         for (int j = 0; j < sectionNames.Length; j++)
                         {
-                            flag2 = true;
+                            matched = true;
                             // All 32 points are compared. The first matching section wins.
                             for (int k = 0; k < 0x20; k++)
                             {
                                 if (GlobalVar.ypos[k] != iniFile.IniReadValue(sectionNames[j], "data" + k.ToString()))
                                 {
-                                    flag2 = false;
+                                    matched = false;
                                 }
                             }
-                            if (flag2)
+                            if (matched)
                             {
                                 if (MessageBox.Show("The read out Curve Data match existing saved data!", "Read success", MessageBoxButtons.OK, MessageBoxIcon.Asterisk) == DialogResult.OK)
                                 {
@@ -799,39 +799,39 @@ namespace SydaLia
                             }
                         }
                     }
-                    // flag2 is false here when the file is absent, has no sections, or no section
+                    // matched is false here when the file is absent, has no sections, or no section
                     // matched.
-                    if (!flag2)
+                    if (!matched)
                     {
                         FormSaveName name = new FormSaveName();
                         if (name.ShowDialog() == DialogResult.OK)
                         {
-                            IniFile file2 = new IniFile(appLocalPath + @"\CurveData.ini");
-                            string[] strArray2 = file2.GetSectionNames();
-                            for (int m = 0; m < strArray2.Length; m++)
+                            IniFile curveFile = new IniFile(appLocalPath + @"\CurveData.ini");
+                            string[] curveNames = curveFile.GetSectionNames();
+                            for (int m = 0; m < curveNames.Length; m++)
                             {
-                                // flag stays true when the name is new. It only turns false when
+                                // saveCurve stays true when the name is new. It only turns false when
                                 // the user declines to overwrite an existing name.
-                                if (GlobalVar.SettingDataName == strArray2[m])
+                                if (GlobalVar.SettingDataName == curveNames[m])
                                 {
                                     if (MessageBox.Show("This dimming curve name [" + GlobalVar.SettingDataName + "] already exists. Are you sure to overwrite?", "Overwrite Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                                     {
-                                        flag = true;
+                                        saveCurve = true;
                                     }
                                     else
                                     {
-                                        flag = false;
+                                        saveCurve = false;
                                     }
                                     break;
                                 }
                             }
-                            if (flag)
+                            if (saveCurve)
                             {
                                 // All 32 points, including point 0, are written as data0 to data31
                                 // under the chosen section name.
                                 for (int n = 0; n < 0x20; n++)
                                 {
-                                    file2.IniWriteValue(GlobalVar.SettingDataName, "data" + n.ToString(), Convert.ToString(GlobalVar.ypos[n]));
+                                    curveFile.IniWriteValue(GlobalVar.SettingDataName, "data" + n.ToString(), Convert.ToString(GlobalVar.ypos[n]));
                                 }
                                 MessageBox.Show("Save curve data success!", "Save success", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 this.f4.Hide();
@@ -869,62 +869,62 @@ namespace SydaLia
 
         private void ReDrawChartNTC()
         {
-            float num;
-            float num2;
-            float num3;
-            float.TryParse(this.textBoxNTC1.Text, out num);
-            float.TryParse(this.textBoxNTC2.Text, out num2);
-            float.TryParse(this.textBoxNTC3.Text, out num3);
+            float ntc1;
+            float ntc2;
+            float ntc3;
+            float.TryParse(this.textBoxNTC1.Text, out ntc1);
+            float.TryParse(this.textBoxNTC2.Text, out ntc2);
+            float.TryParse(this.textBoxNTC3.Text, out ntc3);
             // NTC1 must be above NTC2. Otherwise the curve's span is zero or negative and the
             // exponent below would divide by zero or flip.
-            if (num2 >= num)
+            if (ntc2 >= ntc1)
             {
                 MessageBox.Show("ERROR: input data caculation error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             // A gap under 2 degrees is drawn as a straight step instead of the curve.
-            if ((num - num2) < 2f)
+            if ((ntc1 - ntc2) < 2f)
             {
-                int[] numArray = new int[4];
+                int[] yValues = new int[4];
                 int[] xValues = new int[4];
                 xValues[0] = 0;
-                xValues[1] = (int) num2;
-                xValues[2] = (int) num;
+                xValues[1] = (int) ntc2;
+                xValues[2] = (int) ntc1;
                 xValues[3] = 0x33;
-                numArray[0] = (int) num3;
-                numArray[1] = (int) num3;
-                numArray[2] = 100;
-                numArray[3] = 100;
-                this.chartNTC.Series["Series1"].Points.DataBindXY(xValues, numArray);
+                yValues[0] = (int) ntc3;
+                yValues[1] = (int) ntc3;
+                yValues[2] = 100;
+                yValues[3] = 100;
+                this.chartNTC.Series["Series1"].Points.DataBindXY(xValues, yValues);
             }
             else
             {
                 int index;
-                double[] numArray3 = new double[14];
+                double[] xValues = new double[14];
                 double[] yValues = new double[14];
-                numArray3[0] = 0.0;
-                numArray3[1] = num2;
+                xValues[0] = 0.0;
+                xValues[1] = ntc2;
                 for (index = 2; index < 12; index++)
                 {
                     // Ten evenly spaced points lie strictly inside the range. With NTC2 = 20 and
                     // NTC1 = 42, they fall at 22, 24, and so on up to 40.
-                    numArray3[index] = num2 + (((num - num2) / 11f) * (index - 1));
+                    xValues[index] = ntc2 + (((ntc1 - ntc2) / 11f) * (index - 1));
                 }
-                numArray3[12] = num;
-                numArray3[13] = 51.0;
-                yValues[0] = num3;
-                yValues[1] = num3;
+                xValues[12] = ntc1;
+                xValues[13] = 51.0;
+                yValues[0] = ntc3;
+                yValues[1] = ntc3;
                 // The base is chosen so that base^((NTC1 − NTC2)/2) = 1/(100 − NTC3). The exponent
                 // below is centred on the midpoint of the range, so the curve passes there with
                 // about 100 − 1/(100 − NTC3). If NTC3 is 100, this divides by zero.
-                double num4 = Math.Pow((double) (1f / (100f - num3)), (double) (2f / (num - num2)));
+                double curveBase = Math.Pow((double) (1f / (100f - ntc3)), (double) (2f / (ntc1 - ntc2)));
                 for (index = 2; index < 12; index++)
                 {
-                    yValues[index] = 100.0 - Math.Pow(num4, (numArray3[index] - (num / 2f)) - (num2 / 2f));
+                    yValues[index] = 100.0 - Math.Pow(curveBase, (xValues[index] - (ntc1 / 2f)) - (ntc2 / 2f));
                 }
                 yValues[12] = 100.0;
                 yValues[13] = 100.0;
-                this.chartNTC.Series["Series1"].Points.DataBindXY(numArray3, yValues);
+                this.chartNTC.Series["Series1"].Points.DataBindXY(xValues, yValues);
             }
         }
 
@@ -934,18 +934,18 @@ namespace SydaLia
             {
                 // Big-endian word, with the same framing check as the menu read. The address alone
                 // picks which OTP box gets the value.
-                int num = (this.rev[12] << 8) + (this.rev[13] & 0xff);
+                int value = (this.rev[12] << 8) + (this.rev[13] & 0xff);
                 if (this.addr[this.cmdptr] == 0x13)
                 {
-                    this.textBoxOTP1.Text = num.ToString();
+                    this.textBoxOTP1.Text = value.ToString();
                 }
                 if (this.addr[this.cmdptr] == 0x12)
                 {
-                    this.textBoxOTP2.Text = num.ToString();
+                    this.textBoxOTP2.Text = value.ToString();
                 }
                 if (this.addr[this.cmdptr] == 20)
                 {
-                    this.textBoxOTP3.Text = num.ToString();
+                    this.textBoxOTP3.Text = value.ToString();
                 }
                 this.cmdptr++;
                 this.ErrorCount = 0;

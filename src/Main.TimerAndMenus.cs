@@ -885,9 +885,9 @@ namespace SydaLia
 
         private void SaveSettingData()
         {
-            bool flag;
+            bool saveProfile;
             int chk;
-            flag = true;
+            saveProfile = true;
             chk = 0;
             // Only the current value is checked before saving. The other fields are written
             // exactly as they are typed.
@@ -897,12 +897,12 @@ namespace SydaLia
                 return;
             }
 
-            FormSaveName Form1 = new FormSaveName();
-            if (Form1.ShowDialog() == DialogResult.OK)
+            FormSaveName saveName = new FormSaveName();
+            if (saveName.ShowDialog() == DialogResult.OK)
             {
                 string ini_path = GlobalVar.AppLocalPath;
-                IniFile IniFile2 = new IniFile(ini_path + @"\SettingData.ini");
-                String[] sections = IniFile2.GetSectionNames();
+                IniFile settingFile = new IniFile(ini_path + @"\SettingData.ini");
+                String[] sections = settingFile.GetSectionNames();
 
                 // Section names are the profile names. A duplicate only overwrites the existing
                 // profile after the user confirms it.
@@ -912,41 +912,41 @@ namespace SydaLia
                     {
                         if (MessageBox.Show("This data set name [" + GlobalVar.SettingDataName + "] already exists. Are you sure to overwrite?", "Overwrite Confirm", MessageBoxButtons.YesNo , MessageBoxIcon.Warning) == DialogResult.Yes)
                         {
-                            flag = true;
+                            saveProfile = true;
                             break;
                         }
                         else
                         {
-                            flag = false;
+                            saveProfile = false;
                             break;
                         }
                     }
                 }
 
-                if (flag == true)
+                if (saveProfile == true)
                 {
-                    IniFile2.IniWriteValue(GlobalVar.SettingDataName, "Current", Current_Ad.Text);
-                    IniFile2.IniWriteValue(GlobalVar.SettingDataName, "Voltage", Voltage_Ad.Text);
-                    IniFile2.IniWriteValue(GlobalVar.SettingDataName, "MinDim", Percent_Ad.Text);
+                    settingFile.IniWriteValue(GlobalVar.SettingDataName, "Current", Current_Ad.Text);
+                    settingFile.IniWriteValue(GlobalVar.SettingDataName, "Voltage", Voltage_Ad.Text);
+                    settingFile.IniWriteValue(GlobalVar.SettingDataName, "MinDim", Percent_Ad.Text);
                     // The curve is stored as its list index, which is how the load code maps it
                     // back. -1 means no curve is selected.
-                    IniFile2.IniWriteValue(GlobalVar.SettingDataName, "CustomCurve", Convert.ToString(Dimming_Curve_Ad.SelectedIndex));
-                    IniFile2.IniWriteValue(GlobalVar.SettingDataName, "DMXAddress", DmxAddress_Ad.Text);
+                    settingFile.IniWriteValue(GlobalVar.SettingDataName, "CustomCurve", Convert.ToString(Dimming_Curve_Ad.SelectedIndex));
+                    settingFile.IniWriteValue(GlobalVar.SettingDataName, "DMXAddress", DmxAddress_Ad.Text);
                     // These values match what the load code expects: an empty string for neither,
                     // "1" for Yes and "0" for No.
                     if (Terminal_Yes.Checked == false && Terminal_No.Checked == false)
                     {
-                        IniFile2.IniWriteValue(GlobalVar.SettingDataName, "DMXTerminal", "");
+                        settingFile.IniWriteValue(GlobalVar.SettingDataName, "DMXTerminal", "");
                     }
                     else if (Terminal_Yes.Checked == true)
                     {
-                        IniFile2.IniWriteValue(GlobalVar.SettingDataName, "DMXTerminal", "1");
+                        settingFile.IniWriteValue(GlobalVar.SettingDataName, "DMXTerminal", "1");
                     }
                     else
                     {
-                        IniFile2.IniWriteValue(GlobalVar.SettingDataName, "DMXTerminal", "0");
+                        settingFile.IniWriteValue(GlobalVar.SettingDataName, "DMXTerminal", "0");
                     }
-                    IniFile2.IniWriteValue(GlobalVar.SettingDataName, "MultiChannel", "");
+                    settingFile.IniWriteValue(GlobalVar.SettingDataName, "MultiChannel", "");
 
                     MessageBox.Show("Save data set profile success!", "Save Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }

@@ -39,72 +39,72 @@ namespace SydaLia
                                                     {
                                                         if (this.textBoxUVCurrentCoefficient.Text != "")
                                                         {
-                                                            int num = 0;
-                                                            int num2 = 0;
-                                                            int num3 = 0;
-                                                            int num4 = 0;
-                                                            int num5 = 0;
-                                                            int num6 = 0;
-                                                            int num7 = 0;
-                                                            int num8 = 0;
-                                                            int num9 = 0;
-                                                            int num10 = 0;
-                                                            int num11 = 0;
+                                                            int preheatFrequency = 0;
+                                                            int preheatTime = 0;
+                                                            int minFrequency = 0;
+                                                            int sweepTime = 0;
+                                                            int normalFrequency = 0;
+                                                            int normalCurrent = 0;
+                                                            int minCurrent = 0;
+                                                            int maxEol = 0;
+                                                            int minEol = 0;
+                                                            int maxVoltage = 0;
+                                                            int currentCoefficient = 0;
                                                             // The range checks run in a fixed order, and only
                                                             // the first failing field is reported and cleared.
                                                             // Later fields are not checked until that one is
                                                             // corrected.
-                                                            if (!int.TryParse(this.textBoxUVPreheatFrequeny.Text, out num) || (num > 200 || num < 70))
+                                                            if (!int.TryParse(this.textBoxUVPreheatFrequeny.Text, out preheatFrequency) || (preheatFrequency > 200 || preheatFrequency < 70))
                                                             {
                                                                 MessageBox.Show("The Preheat Frequency range can not exceed 200K or lower 70K, please check and input again!", "Input Data Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                                                 this.textBoxUVPreheatFrequeny.Text = "";
                                                             }
-                                                            else if (!int.TryParse(this.textBoxUVpreheatTime.Text, out num2) || (num2 > 30000 || num2 < 500))
+                                                            else if (!int.TryParse(this.textBoxUVpreheatTime.Text, out preheatTime) || (preheatTime > 30000 || preheatTime < 500))
                                                             {
                                                                 MessageBox.Show("The Preheat Time range can not exceed 30000ms or lower 500ms, please check and input again!", "Input Data Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                                                 this.textBoxUVpreheatTime.Text = "";
                                                             }
-                                                            else if (!int.TryParse(this.textBoxUVminFrequency.Text, out num3) || (num3 > 60 || num3 < 40))
+                                                            else if (!int.TryParse(this.textBoxUVminFrequency.Text, out minFrequency) || (minFrequency > 60 || minFrequency < 40))
                                                             {
                                                                 MessageBox.Show("The Min Frequency range can not exceed 60K or lower 40K, please check and input again!", "Input Data Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                                                 this.textBoxUVminFrequency.Text = "";
                                                             }
-                                                            else if (!int.TryParse(this.textBoxUVSweepFreOverTime.Text, out num4) || (num4 > 1000 || num4 < 10))
+                                                            else if (!int.TryParse(this.textBoxUVSweepFreOverTime.Text, out sweepTime) || (sweepTime > 1000 || sweepTime < 10))
                                                             {
                                                                 MessageBox.Show("The SweepFrequency time range can not exceed 1000ms or lower 10ms, please check and input again!", "Input Data Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                                                 this.textBoxUVSweepFreOverTime.Text = "";
                                                             }
-                                                            else if (!int.TryParse(this.textBoxUVNormal_frequency.Text, out num5) || (num5 > 100 || num5 < 20))
+                                                            else if (!int.TryParse(this.textBoxUVNormal_frequency.Text, out normalFrequency) || (normalFrequency > 100 || normalFrequency < 20))
                                                             {
                                                                 MessageBox.Show("The Normal Frequency range can not exceed 100K or lower 20K, please check and input again!", "Input Data Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                                                 this.textBoxUVNormal_frequency.Text = "";
                                                             }
-                                                            else if (!int.TryParse(this.textBoxUVNormalcurrent.Text, out num6) || (num6 > 7000 || num6 < 100))
+                                                            else if (!int.TryParse(this.textBoxUVNormalcurrent.Text, out normalCurrent) || (normalCurrent > 7000 || normalCurrent < 100))
                                                             {
                                                                 MessageBox.Show("The Normal Current range can not exceed 7000ma or lower 100ma, please check and input again!", "Input Data Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                                                 this.textBoxUVNormalcurrent.Text = "";
                                                             }
-                                                            else if (!int.TryParse(this.textBoxUVMinCurrent.Text, out num7) || (num7 > 1023 || num7 < 10))
+                                                            else if (!int.TryParse(this.textBoxUVMinCurrent.Text, out minCurrent) || (minCurrent > 1023 || minCurrent < 10))
                                                             {
                                                                 MessageBox.Show("The Mincurrent range can not exceed 1023 or lower 10, please check and input again!", "Input Data Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                                                 this.textBoxUVMinCurrent.Text = "";
                                                             }
-                                                            else if (!int.TryParse(this.textBoxUVMaxEol.Text, out num8) || (num8 > 5000 || num8 < 10))
+                                                            else if (!int.TryParse(this.textBoxUVMaxEol.Text, out maxEol) || (maxEol > 5000 || maxEol < 10))
                                                             {
                                                                 MessageBox.Show("The MaxEOL range can not exceed 120K or lower 70K, please check and input again!", "Input Data Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                                                 this.textBoxUVMaxEol.Text = "";
                                                             }
-                                                            else if (!int.TryParse(this.textBoxUVMinEOL.Text, out num9) || (num9 > 5000 || num9 < 10))
+                                                            else if (!int.TryParse(this.textBoxUVMinEOL.Text, out minEol) || (minEol > 5000 || minEol < 10))
                                                             {
                                                                 MessageBox.Show("The MinEOL range can not exceed 120K or lower 70K, please check and input again!", "Input Data Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                                                 this.textBoxUVMinEOL.Text = "";
                                                             }
-                                                            else if (!int.TryParse(this.textBoxUVMaxvoltage.Text, out num10) || (num10 > 1023 || num10 < 10))
+                                                            else if (!int.TryParse(this.textBoxUVMaxvoltage.Text, out maxVoltage) || (maxVoltage > 1023 || maxVoltage < 10))
                                                             {
                                                                 MessageBox.Show("The max voltage range can not exceed 1023 or lower 10, please check and input again!", "Input Data Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                                                 this.textBoxUVMaxvoltage.Text = "";
                                                             }
-                                                            else if (!int.TryParse(this.textBoxUVCurrentCoefficient.Text, out num11))
+                                                            else if (!int.TryParse(this.textBoxUVCurrentCoefficient.Text, out currentCoefficient))
                                                             {
                                                                 MessageBox.Show("Input UV data invalid, please check the values and input again!", "Input Data Check", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                                                 this.textBoxUVCurrentCoefficient.Text = "";
@@ -118,13 +118,13 @@ namespace SydaLia
                                                                 // communication error is shown.
                                                                 if (this.serialPort1.IsOpen && this.comok > 99)
                                                                 {
-                                                                    char[] array = this.textBoxUVdrivertype.Text.ToCharArray();
-                                                                    int num12 = array.Length;
+                                                                    char[] typeChars = this.textBoxUVdrivertype.Text.ToCharArray();
+                                                                    int typeLength = typeChars.Length;
                                                                     // The 5 to 8 character limit keeps the text within
                                                                     // the four registers 11 to 14. Longer text would be
                                                                     // cut off, and shorter text is rejected here with a
                                                                     // message.
-                                                                    if (num12 <= 8 && num12 >= 5)
+                                                                    if (typeLength <= 8 && typeLength >= 5)
                                                                     {
                                                                         // The inputs and the button are disabled so the
                                                                         // values cannot be edited or resubmitted while the
@@ -162,17 +162,17 @@ namespace SydaLia
                                                                         // takes the max voltage, not the normal frequency,
                                                                         // so moving a line here changes the register that
                                                                         // value lands in.
-                                                                        this.write[0] = num;
-                                                                        this.write[1] = num2;
-                                                                        this.write[2] = num3;
-                                                                        this.write[3] = num4;
-                                                                        this.write[4] = num10;
-                                                                        this.write[5] = num5;
-                                                                        this.write[6] = num6;
-                                                                        this.write[7] = num7;
-                                                                        this.write[8] = num8;
-                                                                        this.write[9] = num9;
-                                                                        this.write[10] = num11;
+                                                                        this.write[0] = preheatFrequency;
+                                                                        this.write[1] = preheatTime;
+                                                                        this.write[2] = minFrequency;
+                                                                        this.write[3] = sweepTime;
+                                                                        this.write[4] = maxVoltage;
+                                                                        this.write[5] = normalFrequency;
+                                                                        this.write[6] = normalCurrent;
+                                                                        this.write[7] = minCurrent;
+                                                                        this.write[8] = maxEol;
+                                                                        this.write[9] = minEol;
+                                                                        this.write[10] = currentCoefficient;
                                                                         // Registers 11 to 14 carry the driver type text,
                                                                         // which gives room for up to 8 characters. For
                                                                         // "ABCDE" (length 5), register 11 holds A and B,
@@ -181,19 +181,19 @@ namespace SydaLia
                                                                         // spaces.
                                                                         for (int i = 11; i < 15; i++)
                                                                         {
-                                                                            int num13 = i - 11;
-                                                                            if (num13 * 2 + 1 < num12)
+                                                                            int word = i - 11;
+                                                                            if (word * 2 + 1 < typeLength)
                                                                             {
                                                                                 // Two characters go in each 16-bit register, the
                                                                                 // first in the high byte and the second in the low
                                                                                 // byte. Only the low character is masked to 8 bits.
-                                                                                this.write[i] = (array[num13 * 2] << 8) + (array[num13 * 2 + 1] & 255);
+                                                                                this.write[i] = (typeChars[word * 2] << 8) + (typeChars[word * 2 + 1] & 255);
                                                                             }
-                                                                            else if (num13 * 2 + 1 == num12)
+                                                                            else if (word * 2 + 1 == typeLength)
                                                                             {
                                                                                 // With an odd length, the last character takes the
                                                                                 // high byte and 32 (a space) pads the low byte.
-                                                                                this.write[i] = (array[num13 * 2] << 8) + 32;
+                                                                                this.write[i] = (typeChars[word * 2] << 8) + 32;
                                                                             }
                                                                             else
                                                                             {
