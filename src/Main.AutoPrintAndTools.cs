@@ -554,7 +554,7 @@ namespace SydaLia
                      // becomes 47 and 51 becomes 510.
                      write[0] = (int)(NTC1*10);
                      write[1] = (int)(NTC2*10);
-                     write[2] = (int)(CPerr);
+                     write[2] = CPerr;
                      // The write order differs from the read order. High limit goes to 0x0003, low
                      // limit to 0x0004 and the ratio to 0x0002, so write[i] must stay paired with
                      // addr[i].

@@ -227,9 +227,9 @@ namespace SydaLia
                         DUTName=""; 
                         // '#' pads the model name, so padding bytes are dropped and the name is
                         // built from two characters per reply.
-                        if(model_code[0]!=(byte)'#')
+                        if(model_code[0]!='#')
                             DUTName+=Convert.ToChar(model_code[0]).ToString();
-                        if(model_code[1]!=(byte)'#')
+                        if(model_code[1]!='#')
                             DUTName+=Convert.ToChar(model_code[1]).ToString();
                         // At queue index 13 the model name is complete, so the device-type field
                         // is shown only when the name contains the listed model.
@@ -646,7 +646,7 @@ namespace SydaLia
         {
             // In this handler the full 16-bit address is compared, because the temperature-data
             // registers can lie above 255.
-            if (rev[9] == (cmd[cmdptr] | 0x80) && rev[10] == (addr[cmdptr] >> 8) && rev[11] == (byte)(addr[cmdptr] & 0xff))	//yes no error
+            if (rev[9] == (cmd[cmdptr] | 0x80) && rev[10] == (addr[cmdptr] >> 8) && rev[11] == (addr[cmdptr] & 0xff))	//yes no error
             {
                 if (step == 0)
                 {

@@ -166,7 +166,7 @@ namespace SydaLia
             buttype = ButType.Bu_ProgSNID_type;
 
             // Every SNID entry uses the same command byte. Only the address and value differ.
-            for (int ii = 0; ii < 24; ii++) cmd[ii] = (byte)0x59;
+            for (int ii = 0; ii < 24; ii++) cmd[ii] = 0x59;
             // Packs two characters per 16-bit word, first character in the high byte. An odd last
             // character gets 0x20 in the low byte, and unused words become 0x2020. For example,
             // "ABCDE" gives 0x4142, 0x4344, 0x4520, and words 3 to 23 are 0x2020. 24 words hold at
@@ -247,7 +247,7 @@ namespace SydaLia
             buttype = ButType.Bu_ReadSNID_type;
             progressBarM.Visible = true; progressBarM.Value = 6;
             // Read entries carry no write value; only the command byte and address are set.
-            for (int ii = 0; ii < 24; ii++) cmd[ii] = (byte)0x63;
+            for (int ii = 0; ii < 24; ii++) cmd[ii] = 0x63;
             addr[0] = 16592;     //SNID register address start : 16592
             addr[1] = 16594;
             addr[2] = 16596;
@@ -697,9 +697,8 @@ namespace SydaLia
                     logReader.Close();
                     csvWriter.Flush();
                     csvWriter.Close();
-                    string tempstr = String.Copy(saveFileDialog1.FileName);
                     // Shows only the part of the path after the last backslash.
-                    string exportfile = tempstr.Substring(tempstr.LastIndexOf("\\") + 1);
+                    string exportfile = saveFileDialog1.FileName.Substring(saveFileDialog1.FileName.LastIndexOf("\\") + 1);
                     MessageBox.Show("Export log file to " + exportfile + " success!", "Export Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 catch (IOException ex)

@@ -179,15 +179,14 @@ namespace SydaLia
                             // before the sequence can finish.
                             if (this.ExtraCmd < 2)
                             {
-                                int num4 = this.ExtraCmd;
-                                if (num4 == 0)
+                                if (this.ExtraCmd == 0)
                                 {
                                     this.cmd[this.cmdptr] = 3;
                                     this.addr[this.cmdptr] = 0x20;
                                     this.cmdptr--;
                                     this.buttype = Main.ButType.Item_ReadMaxPower;
                                 }
-                                else if (num4 == 1)
+                                else if (this.ExtraCmd == 1)
                                 {
                                     this.cmd[this.cmdptr] = 3;
                                     this.addr[this.cmdptr] = 0x21;
@@ -373,11 +372,11 @@ namespace SydaLia
                     int high = this.rev[13] & 0xff;
                     if ((high > 0x20) && (high < 0x7b))
                     {
-                        this.textBoxUVdrivertype.Text = this.textBoxUVdrivertype.Text.ToString() + Convert.ToChar(high).ToString();
+                        this.textBoxUVdrivertype.Text = this.textBoxUVdrivertype.Text + Convert.ToChar(high).ToString();
                     }
                     if ((low > 0x20) && (low < 0x7b))
                     {
-                        this.textBoxUVdrivertype.Text = this.textBoxUVdrivertype.Text.ToString() + Convert.ToChar(low).ToString();
+                        this.textBoxUVdrivertype.Text = this.textBoxUVdrivertype.Text + Convert.ToChar(low).ToString();
                     }
                 }
                 else
@@ -493,11 +492,11 @@ namespace SydaLia
                     int low = this.rev[13] & 0xff;
                     if (high != 0x23)
                     {
-                        this.textBoxLbDUTTYPE.Text = this.textBoxLbDUTTYPE.Text.ToString() + Convert.ToChar(high).ToString();
+                        this.textBoxLbDUTTYPE.Text = this.textBoxLbDUTTYPE.Text + Convert.ToChar(high).ToString();
                     }
                     if (low != 0x23)
                     {
-                        this.textBoxLbDUTTYPE.Text = this.textBoxLbDUTTYPE.Text.ToString() + Convert.ToChar(low).ToString();
+                        this.textBoxLbDUTTYPE.Text = this.textBoxLbDUTTYPE.Text + Convert.ToChar(low).ToString();
                     }
                     this.Program1_Status.Text = "Read DUT Type Name buffer " + this.cmdptr.ToString() + " words.";
                 }
@@ -540,11 +539,11 @@ namespace SydaLia
                 int low = this.rev[13] & 0xff;
                 if ((high > 0x20) && (high < 0x7b))
                 {
-                    this.textBoxLbSNID.Text = this.textBoxLbSNID.Text.ToString() + Convert.ToChar(high).ToString();
+                    this.textBoxLbSNID.Text = this.textBoxLbSNID.Text + Convert.ToChar(high).ToString();
                 }
                 if ((low > 0x20) && (low < 0x7b))
                 {
-                    this.textBoxLbSNID.Text = this.textBoxLbSNID.Text.ToString() + Convert.ToChar(low).ToString();
+                    this.textBoxLbSNID.Text = this.textBoxLbSNID.Text + Convert.ToChar(low).ToString();
                 }
                 this.Program1_Status.Text = "Read remote DUT EEPROM buffer " + this.cmdptr.ToString() + " words.";
                 this.cmdptr++;
@@ -701,9 +700,7 @@ namespace SydaLia
                     }
                     else
                     {
-                        float num3 = (float) this.EM_Time;
-                        num3 /= 60f;
-                        this.textBoxEMTime.Text = num3.ToString("F1");
+                        this.textBoxEMTime.Text = (this.EM_Time / 60f).ToString("F1");
                     }
                     this.textBoxEMCycles.Text = this.EM_Cycle.ToString("D");
                     this.f2.BackColor = Color.Green;
@@ -917,7 +914,7 @@ namespace SydaLia
                 // The base is chosen so that base^((NTC1 − NTC2)/2) = 1/(100 − NTC3). The exponent
                 // below is centred on the midpoint of the range, so the curve passes there with
                 // about 100 − 1/(100 − NTC3). If NTC3 is 100, this divides by zero.
-                double curveBase = Math.Pow((double) (1f / (100f - ntc3)), (double) (2f / (ntc1 - ntc2)));
+                double curveBase = Math.Pow(1f / (100f - ntc3), 2f / (ntc1 - ntc2));
                 for (index = 2; index < 12; index++)
                 {
                     yValues[index] = 100.0 - Math.Pow(curveBase, (xValues[index] - (ntc1 / 2f)) - (ntc2 / 2f));
