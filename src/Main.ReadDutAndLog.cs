@@ -710,28 +710,11 @@ namespace SydaLia
 //===============================error checker===========
         private void timerOT_Tick(object sender, EventArgs e)
         {
-            // Fires only if no operation ends before the timer elapses. It disables itself so the
-            // message appears once.
-            timerOT.Enabled = false;
-            this.Cursor = Cursors.Default;
+            // Fires only if no operation ends before the timer elapses. stop_busy_status disarms it
+            // so the message appears once.
            
             //=========restore all hidden buttons after programstarted ============================
-            this.buttonMRD.Enabled = true;
-            this.Bu_Clear_Ad.Enabled = true;
-            Bu_Program_Ad.Enabled = true;
-            this.buttonAutoProg.Enabled = true;
-            this.Bu_ReadTime_Rt.Enabled = true;
-            Bu_GETEM_Time.Enabled = true;
-            this.buttonNTCRead.Enabled = true;
-            this.buttonNTCProg.Enabled = true;
-            this.buttonEMRead.Enabled = true;
-            this.buttonEMProg.Enabled = true;
-            this.button45PD1.Enabled = true;
-            this.button45PD2.Enabled = true;
-            this.buttonEMClr.Enabled = true;
-            buttonWatch.Enabled = true;
-            buttonUVread.Enabled = true;
-            buttonUVpropara.Enabled = true;
+            stop_busy_status();
             textBoxSNwrt.Enabled = true;
             buttonWriteSNID.Enabled = true;
 
