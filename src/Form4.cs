@@ -20,6 +20,8 @@ namespace SydaLia
         private void Form4_VisibleChanged(object sender, EventArgs e)
         {
             if (!this.Visible) return;
+            // Mono's ShowDialog disables every open form, this one too once it was shown with Show(): enable it again
+            this.Enabled = true;
             object selected = comboBoxCurveLists.SelectedItem;
             comboBoxCurveLists.Items.Clear();
             comboBoxCurveLists.Items.AddRange(CurveData.GetSectionNames());

@@ -55,6 +55,7 @@ namespace SydaLia.Tests
                     Assert.Equal("The read out Curve Data match existing saved data!", app.AnswerBox());
                     var curves = app.WaitForm<Form4>();
                     Assert.Equal("Default", app.Ui(() => curves.comboBoxCurveLists.SelectedItem));
+                    Assert.True(app.Ui(() => curves.Enabled));
                     app.Click(curves, "buttonOK");
                     App.WaitFor(() => app.Ui(() => app.Get<PictureBox>("pictureBoxCurve").Visible), "the curve picture");
                     Assert.Equal(2, app.Ui(() => app.Get<ComboBox>("Dimming_Curve_Ad").SelectedIndex));
